@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace wminolix
+{
+    public partial class App : Application
+    {
+    }
+}
