@@ -1,6 +1,6 @@
 using System;
 using JVDTLabLib;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using Npgsql; // 2022/10/30 PsotgreSQLでDB作成するため
 
 namespace ConsoleApp

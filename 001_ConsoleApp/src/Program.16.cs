@@ -8,7 +8,6 @@ using System.Runtime.Remoting.Contexts;
 using System.ComponentModel.Design;
 using System.ServiceProcess;
 using System.Security.Cryptography;
-using JVDTLab;
 using JVData_Struct;
 using static System.Net.Mime.MediaTypeNames;
 using System.Data.Common;

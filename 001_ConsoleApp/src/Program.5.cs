@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using JVData_Struct;
 using JVDTLabLib;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using Npgsql;
 using System.Linq;
 

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Text;
-using static ConsoleApp.ADO_NET;
 
 namespace ConsoleApp
 {

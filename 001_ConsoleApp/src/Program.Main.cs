@@ -81,6 +81,29 @@ namespace ConsoleApp
                 return;
             }
 
+            //セットアップ(ダイアログ無し)
+            if (GetValueString("SETUP", "ALL", ".\\minolix.ini") == "1")
+            {
+                Chikuseki_TOKU(4); Chikuseki_RACE(4); Chikuseki_DIFN(4); Chikuseki_BLDN(4); Chikuseki_MING(4); Chikuseki_SNPN(4);
+                Chikuseki_SLOP(4); Chikuseki_YSCH(4); Chikuseki_HOSN(4); Chikuseki_HOYU(4); Chikuseki_COMM(4); Chikuseki_WOOD(4);
+            }
+
+            //蓄積系
+            Chikuseki_TOKU(1); Chikuseki_RACE(1); Chikuseki_DIFN(1); Chikuseki_BLDN(1); Chikuseki_MING(1); Chikuseki_SNPN(1);
+            Chikuseki_SLOP(1); Chikuseki_YSCH(1); Chikuseki_HOSN(1); Chikuseki_HOYU(1); Chikuseki_COMM(1); Chikuseki_WOOD(1);
+
+            //今週データ
+            Chikuseki_TOKU(2); Chikuseki_RACE(2); Chikuseki_TCVN(); Chikuseki_RCVN(); Chikuseki_BLDN(2); Chikuseki_SNPN(2);
+
+            //速報系
+            Sokuho_0B11(); Sokuho_0B12(); Sokuho_0B13(); Sokuho_0B14(); Sokuho_0B15(); Sokuho_0B17(); Sokuho_0B20(); Sokuho_0B30(); Sokuho_0B51();
+
+            //時系列オッズ
+            Sokuho_0B41(); Sokuho_0B42();
+
+            //勝負服
+            Shobufuku();
+
             //終了時に一時停止
             if (GetValueString("GENERAL", "PAUSE", ".\\minolix.ini") == "1")
             {
