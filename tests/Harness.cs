@@ -60,11 +60,19 @@ namespace MinolixTests
         }
 
         // JVLINK_DATA/<folder>/<file> に Shift-JIS で一行一レコード
-        public void File_(string folder, string file, params string[] records)
+        public void Write(string folder, string file, params string[] records)
         {
             Directory.CreateDirectory(Path.Combine(Data, folder));
             File.WriteAllText(Path.Combine(Data, folder, file), string.Concat(records.Select(r => r + "\r\n")), Sjis);
         }
+
+        // 長さ len の空白のレコードに、(1始まりのバイト位置, 値) を置く。先頭はレコード種別、データ区分 1、作成日
+        public static string Rec(string type, int len, params object[] posValue) =>
+            Rec(len, new object[] { 1, type, 3, "1", 4, "20250104" }.Concat(posValue).ToArray());
+
+        // レース毎のid: 年 12, 月日 16, 競馬場 20, 回 22, 日目 24, レース番号 26 (RACE_CODE は 2025010505010101 のように)
+        public static object[] Race(string day, string raceNum, params object[] posValue) =>
+            new object[] { 12, day.Substring(0, 4), 16, day.Substring(4, 4), 20, "05", 22, "01", 24, "01", 26, raceNum }.Concat(posValue).ToArray();
 
         // 長さ len の空白のレコードに、(1始まりのバイト位置, 値) を置く
         public static string Rec(int len, params object[] posValue)
@@ -103,7 +111,7 @@ namespace MinolixTests
             }
         }
 
-        static string MyConn(string db) => "Server=127.0.0.1;Port=3306;Uid=minolix;Pwd=minolix;Database=" + db;
+        static string MyConn(string db) => "Server=127.0.0.1;Port=3306;Uid=minolix;Pwd=minolix;GuidFormat=None;Database=" + db;
         static string PgConn(string db) => "Host=127.0.0.1;Port=5432;Username=minolix;Password=minolix;Database=" + db;
 
         // 一行目を文字列の配列で (行が無ければ null)

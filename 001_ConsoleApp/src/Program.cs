@@ -2157,7 +2157,7 @@ namespace ConsoleApp {
                 cmdpg.ExecuteNonQuery();
             }
             GlobalData.columnNames["COURSE_HENKO"] = "INSERT_TIMESTAMP,UPDATE_TIMESTAMP,RECORD_SHUBETSU_ID,DATA_KUBUN,DATA_SAKUSEI_NENGAPPI,RACE_CODE,KAISAI_NEN,KAISAI_GAPPI,KEIBAJO_CODE,KAISAI_KAIJI,KAISAI_NICHIJI,RACE_BANGO,HAPPYO_TSUIKIHI_JIFUN,HENKOGO_KYORI,HEIKOGO_TRACK_CODE,HENKOMAE_KYORI,HEIKOMAE_TRACK_CODE,JIYU_KUBUN";
-            GlobalData.primaryKeys["course_henko"] = "RACE_CODE";
+            GlobalData.primaryKeys["COURSE_HENKO"] = "RACE_CODE";
 
             //所有者・服色情報
             if (dbkind == "MySQL") {
