@@ -134,6 +134,17 @@ namespace MinolixTests
             return rows;
         }
 
+        public byte[] Bin(string sql)
+        {
+            using (var c = Kind == "MySQL" ? (System.Data.Common.DbConnection)new MySqlConnector.MySqlConnection(MyConn(Db)) : new NpgsqlConnection(PgConn(Db)))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = sql;
+                return (byte[])cmd.ExecuteScalar();
+            }
+        }
+
         public int Count(string table) => int.Parse(Row("select count(*) from " + table)[0]);
 
         public bool DatabaseExists()

@@ -551,7 +551,7 @@ namespace ConsoleApp
                     strb.Append("',");
                 }
                 strb.Append("'");
-                strb.Append(raceInfo.JyokenName);
+                strb.Append(raceInfo.JyokenName.Replace("'", "''"));
                 strb.Append("',");
                 strb.Append("'");
                 strb.Append(raceInfo.Kyori);

@@ -127,7 +127,7 @@ namespace ConsoleApp
                 bulk_ins_temp.Append("'" + umagotoraceInfo.Barei + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.TozaiCD + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.ChokyosiCode + "',");
-                bulk_ins_temp.Append("'" + umagotoraceInfo.ChokyosiRyakusyo + "',");
+                bulk_ins_temp.Append("'" + umagotoraceInfo.ChokyosiRyakusyo.Replace("'", "''") + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.BanusiCode + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.BanusiName.Replace("'","''").TrimEnd() + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.Fukusyoku.Replace("'", "''").TrimEnd() + "',");
@@ -136,8 +136,8 @@ namespace ConsoleApp
                 bulk_ins_temp.Append("'" + umagotoraceInfo.Blinker + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuCode + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuCodeBefore + "',");
-                bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuRyakusyo + "',");
-                bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuRyakusyoBefore + "',");
+                bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuRyakusyo.Replace("'", "''") + "',");
+                bulk_ins_temp.Append("'" + umagotoraceInfo.KisyuRyakusyoBefore.Replace("'", "''") + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.MinaraiCD + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.MinaraiCDBefore + "',");
                 bulk_ins_temp.Append("'" + umagotoraceInfo.BaTaijyu + "',");
