@@ -72,7 +72,7 @@ namespace MinolixTests
             using (var run = Load(kind, "DIFN",
                 Two("UM", 1609, new object[] { 12, "2021100001", 47, "ドウデュース" }, new object[] { 12, "2021100002", 47, "ジャック'ドール" }),
                 Two("KS", 4173, new object[] { 12, "01088", 42, "武豊" }, new object[] { 12, "01126", 42, "ルメール" }),
-                Two("CH", 3862, new object[] { 12, "01061", 42, "友道康夫" }, new object[] { 12, "01126", 42, "木村哲也" }),
+                Two("CH", 3862, new object[] { 12, "01061", 42, "友道康夫" }, new object[] { 12, "01126", 42, "木村哲也", 749, "000012", 755, "000034", 785, "000056" }),
                 Two("BR", 545, new object[] { 12, "00000001", 92, "ノーザンファーム" }, new object[] { 12, "00000002", 92, "社台ファーム" }),
                 Two("BN", 477, new object[] { 12, "000001", 82, "オーナー'ズ" }, new object[] { 12, "000002", 82, "シルク" }),
                 Two("RC", 501, new object[] { 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "11" }, new object[] { 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "12" }),
@@ -81,7 +81,8 @@ namespace MinolixTests
             {
                 Assert.Equal("ジャック'ドール", run.Row("select BAMEI from KYOSOBA_MASTER2 where KETTO_TOROKU_BANGO = '2021100002'")[0]);
                 Assert.Equal("武豊", run.Row("select KISHUMEI from KISHU_MASTER where KISHU_CODE = '01088'")[0]);
-                Assert.Equal("木村哲也", run.Row("select CHOKYOSHIMEI from CHOKYOSHI_MASTER where CHOKYOSHI_CODE = '01126'")[0]);
+                Assert.Equal(new[] { "木村哲也", "000012", "000034", "000056" },
+                    run.Row("select CHOKYOSHIMEI, HEICHI_1CHAKU_HONNEN, HEICHI_2CHAKU_HONNEN, SHOGAI_1CHAKU_HONNEN from CHOKYOSHI_MASTER where CHOKYOSHI_CODE = '01126'"));
                 Assert.Equal("オーナー'ズ", run.Row("select BANUSHI_HOJINKAKU_NASHI from BANUSHI_MASTER where BANUSHI_CODE = '000001'")[0]);
                 foreach (var t in new[] { "SEISANSHA_MASTER2", "RECORD_MASTER", "RACE_SHOSAI", "UMAGOTO_RACE_JOHO" })
                     Assert.True(2 == run.Count(t), t);

@@ -437,10 +437,9 @@ namespace ConsoleApp
                 if (option == 5)
                 {
                     Console.WriteLine(dataid + ":" + strFileName);
-                    // Keeps the 8 characters starting at index 2 of the JV-Link file timestamp and
-                    // adds four zeros, so the stored value is 12 characters long. The timestamp
-                    // must be at least 10 characters long, or Substring throws.
-                    SetValue("FROMTIME", dataid, axjvLink.m_CurrentFileTimeStamp.Substring(2, 8) + "0000", ".\\minolix.ini");
+                    // Keeps the date (yyyyMMdd) of the JV-Link file timestamp and adds four zeros,
+                    // so the stored value is the 12-character form that Sokuho_0B41 reads.
+                    SetValue("FROMTIME", dataid, axjvLink.m_CurrentFileTimeStamp.Substring(0, 8) + "0000", ".\\minolix.ini");
                 }
                 else
                 {

@@ -28,10 +28,9 @@ namespace ConsoleApp
                     if (option == 5)
                     {
                         Console.WriteLine(dataid + ":" + strFileName);
-                        // Characters 3 to 10 of the file timestamp plus "0000". For example
-                        // "20220105123456" gives "22010512" + "0000" = "220105120000". The stamp
-                        // needs at least 10 characters or Substring throws.
-                        SetValue("FROMTIME", dataid, axjvLink.m_CurrentFileTimeStamp.Substring(2, 8) + "0000", @".\minolix.ini");
+                        // The date of the file timestamp plus "0000". For example
+                        // "20220105123456" gives "20220105" + "0000" = "202201050000".
+                        SetValue("FROMTIME", dataid, axjvLink.m_CurrentFileTimeStamp.Substring(0, 8) + "0000", @".\minolix.ini");
                     }
                     else
                     {

@@ -497,8 +497,7 @@ namespace ConsoleApp
                     val.Append("'");
                     val.Append(kishuInfo.HonZenRuikei[num4].FukaSyokinSyogai);
                     val.Append("',");
-                    // All six Heichi counts are written before the six Syogai counts; CH
-                    // interleaves the two instead.
+                    // All six Heichi counts are written before the six Syogai counts, as in CH.
                     for (int num5 = 0; num5 <= 5; num5++)
                     {
                         val.Append("'");
@@ -686,8 +685,7 @@ namespace ConsoleApp
                     val.Append(chokyoshiInfo.SaikinJyusyo[num].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                 }
-                // Same block size as KS, 173 columns per year, but with the interleaved count
-                // order below.
+                // Same block size and count order as KS, 173 columns per year.
                 for (int num2 = 0; num2 <= 2; num2++)
                 {
                     val.Append("'");
@@ -710,6 +708,9 @@ namespace ConsoleApp
                         val.Append("'");
                         val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuHeichi.ChakuKaisu[num3]);
                         val.Append("',");
+                    }
+                    for (int num3 = 0; num3 <= 5; num3++)
+                    {
                         val.Append("'");
                         val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuSyogai.ChakuKaisu[num3]);
                         val.Append("',");
