@@ -13,7 +13,7 @@ namespace MinolixTests
         {
             using (var run = new Run(kind))
             {
-                run.Set("SETUP", "ALL", "0");
+                run.SetAll("SETUP", "0");
                 run.SetAll("CHIKUSEKI", "0");
                 run.Write("TOKU", "TK" + File, Rec("TK", 21657, Race(D, "11", 656, "001", 659, "2021100001")));
                 run.Write("RACE", "RA" + File, Rec("RA", 1272, Race(D, "11")));

@@ -267,11 +267,15 @@ namespace ConsoleApp
             string dataspec = "BLDN";
             string iniSection = "";
 
-            // option 1 reads the switches from [CHIKUSEKI]. Every other value reads them from
-            // [SETUP].
+            // option 1 reads the switches from [CHIKUSEKI], 2 from [KONSHU]. Every other value
+            // reads them from [SETUP].
             if (option == 1)
             {
                 iniSection = "CHIKUSEKI";
+            }
+            else if (option == 2)
+            {
+                iniSection = "KONSHU";
             }
             else
             {
@@ -598,7 +602,7 @@ namespace ConsoleApp
             string dataspec = "SNPN";
 
             string iniSection;
-            // Unlike the other readers here, option 2 has its own section, [KONSHU]. 1 maps to
+            // As in the BLDN reader, option 2 has its own section, [KONSHU]. 1 maps to
             // [CHIKUSEKI], and every other value maps to [SETUP].
             if (option == 1)
             {
