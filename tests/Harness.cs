@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -14,7 +15,6 @@ namespace MinolixTests
         public static readonly Encoding Sjis = Encoding.GetEncoding(932);
         static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "minolix.exe");
         public readonly string Kind, Db, Dir, Data;
-        public string Output = "";
 
         public Run(string kind)
         {
@@ -106,13 +106,34 @@ namespace MinolixTests
                     p.Kill();
                     throw new TimeoutException("minolix.exe did not end: " + outp.Result);
                 }
-                Output = outp.Result + err.Result;
-                return Output;
+                return outp.Result + err.Result;
             }
         }
 
-        static string MyConn(string db) => "Server=127.0.0.1;Port=3306;Uid=minolix;Pwd=minolix;GuidFormat=None;Database=" + db;
-        static string PgConn(string db) => "Host=127.0.0.1;Port=5432;Username=minolix;Password=minolix;Database=" + db;
+        // Kind のサーバーへ接続する。db が null ならサーバー全体 (MySQL はデータベース無し、PostgreSQL は postgres)
+        DbConnection Open(string db)
+        {
+            DbConnection c = Kind == "MySQL"
+                ? (DbConnection)new MySqlConnector.MySqlConnection("Server=127.0.0.1;Port=3306;Uid=minolix;Pwd=minolix;GuidFormat=None;Database=" + (db ?? ""))
+                : new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=minolix;Password=minolix;Database=" + (db ?? "postgres"));
+            c.Open();
+            return c;
+        }
+
+        // @n はこの走行のデータベース名
+        object Scalar(string db, string sql)
+        {
+            using (var c = Open(db))
+            {
+                var cmd = c.CreateCommand();
+                cmd.CommandText = sql;
+                var n = cmd.CreateParameter();
+                n.ParameterName = "n";
+                n.Value = Db;
+                cmd.Parameters.Add(n);
+                return cmd.ExecuteScalar();
+            }
+        }
 
         // 一行目を文字列の配列で (行が無ければ null)
         public string[] Row(string sql) => Rows(sql).FirstOrDefault();
@@ -120,11 +141,8 @@ namespace MinolixTests
         public List<string[]> Rows(string sql)
         {
             var rows = new List<string[]>();
-            System.Data.Common.DbConnection c = Kind == "MySQL"
-                ? (System.Data.Common.DbConnection)new MySqlConnector.MySqlConnection(MyConn(Db)) : new NpgsqlConnection(PgConn(Db));
-            using (c)
+            using (var c = Open(Db))
             {
-                c.Open();
                 var cmd = c.CreateCommand();
                 cmd.CommandText = sql;
                 using (var r = cmd.ExecuteReader())
@@ -134,53 +152,18 @@ namespace MinolixTests
             return rows;
         }
 
-        public byte[] Bin(string sql)
-        {
-            using (var c = Kind == "MySQL" ? (System.Data.Common.DbConnection)new MySqlConnector.MySqlConnection(MyConn(Db)) : new NpgsqlConnection(PgConn(Db)))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = sql;
-                return (byte[])cmd.ExecuteScalar();
-            }
-        }
+        public byte[] Bin(string sql) => (byte[])Scalar(Db, sql);
 
         public int Count(string table) => int.Parse(Row("select count(*) from " + table)[0]);
 
-        public bool DatabaseExists()
-        {
-            if (Kind == "MySQL")
-                using (var c = new MySqlConnector.MySqlConnection(MyConn("")))
-                {
-                    c.Open();
-                    var cmd = new MySqlConnector.MySqlCommand("select count(*) from information_schema.schemata where schema_name = @n", c);
-                    cmd.Parameters.AddWithValue("n", Db);
-                    return Convert.ToInt32(cmd.ExecuteScalar()) == 1;
-                }
-            using (var c = new NpgsqlConnection(PgConn("postgres")))
-            {
-                c.Open();
-                var cmd = new NpgsqlCommand("select count(*) from pg_database where datname = @n", c);
-                cmd.Parameters.AddWithValue("n", Db);
-                return Convert.ToInt32(cmd.ExecuteScalar()) == 1;
-            }
-        }
+        public bool DatabaseExists() => Convert.ToInt32(Scalar(null, Kind == "MySQL"
+            ? "select count(*) from information_schema.schemata where schema_name = @n"
+            : "select count(*) from pg_database where datname = @n")) == 1;
 
         public void Dispose()
         {
             NpgsqlConnection.ClearAllPools();
-            if (Kind == "MySQL")
-                using (var c = new MySqlConnector.MySqlConnection(MyConn("")))
-                {
-                    c.Open();
-                    new MySqlConnector.MySqlCommand("drop database if exists `" + Db + "`", c).ExecuteNonQuery();
-                }
-            else
-                using (var c = new NpgsqlConnection(PgConn("postgres")))
-                {
-                    c.Open();
-                    new NpgsqlCommand("drop database if exists \"" + Db + "\" with (force)", c).ExecuteNonQuery();
-                }
+            Scalar(null, Kind == "MySQL" ? "drop database if exists `" + Db + "`" : "drop database if exists \"" + Db + "\" with (force)");
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

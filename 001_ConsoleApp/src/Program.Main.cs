@@ -121,12 +121,11 @@ namespace ConsoleApp
             foreach (string line in File.ReadAllLines(path))
             {
                 string l = line.Trim();
-                if (l.StartsWith("[") && l.EndsWith("]"))
+                if (IniSection(l) != null)
                 {
-                    current = l.Substring(1, l.Length - 2).Trim();
+                    current = IniSection(l);
                 }
-                else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && l.IndexOf('=') > 0
-                    && string.Equals(l.Substring(0, l.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                else if (IsIni(current, section) && IsIni(IniKey(l), key))
                 {
                     return l.Substring(l.IndexOf('=') + 1).Trim();
                 }
@@ -144,13 +143,13 @@ namespace ConsoleApp
             for (int i = 0; i < lines.Count; i++)
             {
                 string l = lines[i].Trim();
-                if (l.StartsWith("[") && l.EndsWith("]"))
+                if (IniSection(l) != null)
                 {
                     if (inSection) break;
-                    inSection = string.Equals(l.Substring(1, l.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
+                    inSection = IsIni(IniSection(l), section);
                     if (inSection) end = i + 1;
                 }
-                else if (inSection && l.IndexOf('=') > 0 && string.Equals(l.Substring(0, l.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                else if (inSection && IsIni(IniKey(l), key))
                 {
                     lines[i] = key + "=" + value;
                     File.WriteAllLines(path, lines);
@@ -169,5 +168,11 @@ namespace ConsoleApp
             lines.Insert(end, key + "=" + value);
             File.WriteAllLines(path, lines);
         }
+
+        //INIの行が"[名前]"ならその名前、"キー=値"ならそのキー(どちらでもなければnull)
+        static string IniSection(string l) => l.StartsWith("[") && l.EndsWith("]") ? l.Substring(1, l.Length - 2).Trim() : null;
+        static string IniKey(string l) => l.IndexOf('=') > 0 ? l.Substring(0, l.IndexOf('=')).Trim() : null;
+        //セクション名・キーは大文字小文字を区別しない
+        static bool IsIni(string name, string wanted) => string.Equals(name, wanted, StringComparison.OrdinalIgnoreCase);
     }
 }
