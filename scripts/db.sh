@@ -1,5 +1,6 @@
 #!/bin/bash
 # MariaDB(3306) と PostgreSQL(5432) を 127.0.0.1 で起動し、minolix ユーザ(パスワード minolix、DB作成可)を作る。
+# (pg_signal_backend: テストの drop database ... with (force) が autovacuum を止められるように)
 # データフォルダはチェックアウトの外 (MINOLIX_DBDIR、既定 /var/tmp/minolix-db)。起動済みなら何もしない。
 set -e
 DIR=${MINOLIX_DBDIR:-/var/tmp/minolix-db}
@@ -28,5 +29,5 @@ if ! pg_isready -h 127.0.0.1 -p 5432 >/dev/null 2>&1; then
 		su postgres -c "$PGBIN/initdb -D $DIR/pg -E UTF8 --locale=C.UTF-8 --auth-local=trust --auth-host=scram-sha-256" >/dev/null
 	fi
 	su postgres -c "$PGBIN/pg_ctl -D $DIR/pg -l $DIR/pg.log -w -o '-c listen_addresses=127.0.0.1 -p 5432 -k $DIR' start" >/dev/null
-	su postgres -c "psql -h $DIR -p 5432 -qc \"DO \\\$\\\$BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname='minolix') THEN CREATE ROLE minolix LOGIN CREATEDB PASSWORD 'minolix'; END IF; END\\\$\\\$\""
+	su postgres -c "psql -h $DIR -p 5432 -qc \"DO \\\$\\\$BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname='minolix') THEN CREATE ROLE minolix LOGIN CREATEDB PASSWORD 'minolix'; END IF; END\\\$\\\$; GRANT pg_signal_backend TO minolix\""
 fi
