@@ -1760,6 +1760,7 @@ namespace JVData_Struct
     public class JV_RC
     {
         public JV_head head = new JV_head();
+        public string RecInfoKubun = "";
         public JV_id id = new JV_id();
         public string TokuNum = "";
         public string Hondai = "";
@@ -1776,6 +1777,7 @@ namespace JVData_Struct
         {
             byte[] b = JVCut.Bytes(strBuff);
             head.Set(b, 1);
+            RecInfoKubun = JVCut.Mid(b, 12, 1);
             id.Set(b, 13);
             TokuNum = JVCut.Mid(b, 29, 4);
             Hondai = JVCut.Mid(b, 33, 60);
@@ -2781,12 +2783,14 @@ namespace JVData_Struct
     public class JV_WH_HappyoTime
     {
         public string Month = "";
+        public string Day = "";
         public string Hour = "";
         public string Minute = "";
 
         internal void Set(byte[] b, int o)
         {
             Month = JVCut.Mid(b, o, 2);
+            Day = JVCut.Mid(b, o + 2, 2);
             Hour = JVCut.Mid(b, o + 4, 2);
             Minute = JVCut.Mid(b, o + 6, 2);
         }

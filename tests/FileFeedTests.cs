@@ -75,7 +75,7 @@ namespace MinolixTests
                 Two("CH", 3862, new object[] { 12, "01061", 42, "友道康夫" }, new object[] { 12, "01126", 42, "木村哲也", 749, "000012", 755, "000034", 785, "000056" }),
                 Two("BR", 545, new object[] { 12, "00000001", 92, "ノーザンファーム" }, new object[] { 12, "00000002", 92, "社台ファーム" }),
                 Two("BN", 477, new object[] { 12, "000001", 82, "オーナー'ズ" }, new object[] { 12, "000002", 82, "シルク" }),
-                Two("RC", 501, new object[] { 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "11" }, new object[] { 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "12" }),
+                Two("RC", 501, new object[] { 12, "2", 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "11", 102, "1" }, new object[] { 13, "2025", 17, "0105", 21, "05", 23, "01", 25, "01", 27, "12" }),
                 Two("RA", 1272, Race(D, "11", 33, "ジャパンカップ"), Race(D, "12", 33, "有馬記念")),
                 Two("SE", 555, Race(D, "11", 31, "2021100001"), Race(D, "11", 31, "2021100002"))))
             {
@@ -84,6 +84,7 @@ namespace MinolixTests
                 Assert.Equal(new[] { "木村哲也", "000012", "000034", "000056" },
                     run.Row("select CHOKYOSHIMEI, HEICHI_1CHAKU_HONNEN, HEICHI_2CHAKU_HONNEN, SHOGAI_1CHAKU_HONNEN from CHOKYOSHI_MASTER where CHOKYOSHI_CODE = '01126'"));
                 Assert.Equal("オーナー'ズ", run.Row("select BANUSHI_HOJINKAKU_NASHI from BANUSHI_MASTER where BANUSHI_CODE = '000001'")[0]);
+                Assert.Equal(new[] { "2", "1" }, run.Row($"select RECORD_SHIKIBETSU_KUBUN, RECORD_KUBUN from RECORD_MASTER where RACE_CODE = '{RC11}'"));
                 foreach (var t in new[] { "SEISANSHA_MASTER2", "RECORD_MASTER", "RACE_SHOSAI", "UMAGOTO_RACE_JOHO" })
                     Assert.True(2 == run.Count(t), t);
             }

@@ -37,10 +37,11 @@ namespace MinolixTests
         {
             using (var run = Start(kind))
             {
-                run.Write("0B11", Today + ".jvd", Rec("WH", 847, Race(Today, "11", 36, "01", 38, "ドウデュース", 74, "480", 77, "+", 78, "004")));
+                run.Write("0B11", Today + ".jvd", Rec("WH", 847, Race(Today, "11", 28, "12140930", 36, "01", 38, "ドウデュース", 74, "480", 77, "+", 78, "004")));
                 run.Exec();
                 Assert.Equal(1, run.Count("BATAIJU"));
                 Assert.Contains("480", run.Row($"select * from BATAIJU where RACE_CODE = '{RC}'"));
+                Assert.Equal("12140930", run.Row($"select HAPPYO_TSUIKIHI_JIFUN from BATAIJU where RACE_CODE = '{RC}'")[0]);
             }
         }
 

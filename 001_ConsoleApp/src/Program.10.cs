@@ -115,7 +115,7 @@ namespace ConsoleApp
             bulk_ins_sb.Append(recordInfo.head.MakeDate.Day);
             bulk_ins_sb.Append("',");
             bulk_ins_sb.Append("'");
-            bulk_ins_sb.Append(recordInfo.RecKubun);  //レコード区分
+            bulk_ins_sb.Append(recordInfo.RecInfoKubun);  //レコード識別区分
             bulk_ins_sb.Append("',");
             bulk_ins_sb.Append("'");
             bulk_ins_sb.Append(racecode);  //レースコード

@@ -813,9 +813,10 @@ namespace ConsoleApp
             sb.Append(bataijuInfo.id.RaceNum);
             sb.Append("',");
 
-            // Month, Hour and Minute of the announcement time are joined into one column.
+            // Month, Day, Hour and Minute of the announcement time are joined into one column.
             sb.Append("'");
             sb.Append(bataijuInfo.HappyoTime.Month);
+            sb.Append(bataijuInfo.HappyoTime.Day);
             sb.Append(bataijuInfo.HappyoTime.Hour);
             sb.Append(bataijuInfo.HappyoTime.Minute);
             sb.Append("',");

@@ -107,8 +107,8 @@ namespace wminolix
             // value Read_Set already placed in the box is read again.
             if (TB_FT0B41.Text == "")
             {
-                // This default has 12 digits, the same width as the 12 zeros written by the
-                // 0B41/0B42 reset buttons. The other feeds use 14.
+                // This default has 12 digits, the same value the 0B41/0B42 reset buttons
+                // write. The other feeds use 14.
                 TB_FT0B41.Text = "202501010101";
             }
             else
@@ -418,7 +418,7 @@ namespace wminolix
 
         private void BT_TOKU_Click(object sender, RoutedEventArgs e)
         {
-            // The other feed resets write 14 zeros, while the 0B41/0B42 buttons write 12.
+            // The other feed resets write 14 zeros, while the 0B41/0B42 buttons write the 12-digit default start.
             TB_FTTOKU.Text = "00000000000000";
         }
 
@@ -489,12 +489,12 @@ namespace wminolix
 
         private void BT_0B41_Click(object sender, RoutedEventArgs e)
         {
-            TB_FT0B41.Text = "000000000000";
+            TB_FT0B41.Text = "202501010101";
         }
 
         private void BT_0B42_Click(object sender, RoutedEventArgs e)
         {
-            TB_FT0B42.Text = "000000000000";
+            TB_FT0B42.Text = "202501010101";
         }
     }
 }
