@@ -293,6 +293,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine("TOKU:JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         break;
                 }
@@ -724,6 +725,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine("RACEJVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         break;
                 }

@@ -246,6 +246,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -424,6 +425,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -582,6 +584,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -785,6 +788,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -930,6 +934,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -1074,6 +1079,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;
@@ -1217,6 +1223,7 @@ namespace ConsoleApp
                         {
                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                             axjvLink.JVClose();
+                            flg_exit = true;
                         }
                         //現在のファイル名を保存
                         prev_strFileName = strFileName;

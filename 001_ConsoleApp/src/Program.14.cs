@@ -98,6 +98,7 @@ namespace ConsoleApp
                                     {
                                         Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                         axjvLink.JVClose();
+                                        flg_exit = true;
                                     }
                                     break;
                             }
@@ -202,6 +203,7 @@ namespace ConsoleApp
                                     {
                                         Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                         axjvLink.JVClose();
+                                        flg_exit = true;
                                     }
                                     break;
                             }
@@ -302,6 +304,7 @@ namespace ConsoleApp
                                     {
                                         Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                         axjvLink.JVClose();
+                                        flg_exit = true;
                                     }
                                     break;
                             }
@@ -435,6 +438,7 @@ namespace ConsoleApp
                                     {
                                         Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                         axjvLink.JVClose();
+                                        flg_exit = true;
                                     }
                                     break;
                             }
@@ -559,6 +563,7 @@ namespace ConsoleApp
                                     {
                                         Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                         axjvLink.JVClose();
+                                        flg_exit = true;
                                     }
                                     break;
                             }
@@ -634,7 +639,7 @@ namespace ConsoleApp
                             // ImageConverter reads the returned bytes as an encoded image. The
                             // bitmap is then saved again as BMP, so the stored bytes are always in
                             // BMP form.
-                            System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)ic.ConvertFrom(varData);
+                            using (System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)ic.ConvertFrom(varData))
                             using (var stream = new MemoryStream())
                             {
                                 bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -714,7 +719,7 @@ namespace ConsoleApp
                         {
                             jj = 1;
                             System.Drawing.ImageConverter ic = new System.Drawing.ImageConverter();
-                            System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)ic.ConvertFrom(varData);
+                            using (System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)ic.ConvertFrom(varData))
                             using (var stream = new MemoryStream())
                             {
                                 bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);

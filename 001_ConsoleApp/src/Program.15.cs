@@ -137,6 +137,7 @@ namespace ConsoleApp
                                         {
                                             Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                             axjvLink.JVClose();
+                                            flg_exit = true;
                                         }
                                         else
                                         {
@@ -309,6 +310,7 @@ namespace ConsoleApp
                                         {
                                             Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                             axjvLink.JVClose();
+                                            flg_exit = true;
                                         }
                                         else
                                         {
@@ -535,6 +537,7 @@ namespace ConsoleApp
                                             {
                                                 Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                 axjvLink.JVClose();
+                                                flg_exit = true;
                                             }
                                             else
                                             {
@@ -771,6 +774,7 @@ namespace ConsoleApp
                                             {
                                                 Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                 axjvLink.JVClose();
+                                                flg_exit = true;
                                             }
                                             else
                                             {
@@ -912,6 +916,7 @@ namespace ConsoleApp
                                 {
                                     Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                     axjvLink.JVClose();
+                                    flg_exit = true;
                                 }
                                 else
                                 {
@@ -1078,6 +1083,7 @@ namespace ConsoleApp
                                 {
                                     Console.WriteLine(data_spec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                     axjvLink.JVClose();
+                                    flg_exit = true;
                                 }
                                 else
                                 {

@@ -119,6 +119,7 @@ namespace ConsoleApp
                                         {
                                             Console.WriteLine(dataspec+ "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                             axjvLink.JVClose();
+                                            flg_exit = true;
                                             break;
                                         }
 
@@ -259,6 +260,7 @@ namespace ConsoleApp
                                         {
                                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                             axjvLink.JVClose();
+                                            flg_exit = true;
                                             break;
                                         }
 
@@ -398,6 +400,7 @@ namespace ConsoleApp
                                         {
                                             Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                             axjvLink.JVClose();
+                                            flg_exit = true;
                                             break;
                                         }
 
@@ -652,6 +655,7 @@ namespace ConsoleApp
                                                 {
                                                     Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                     axjvLink.JVClose();
+                                                    flg_exit = true;
                                                     break;
                                                 }
 
@@ -792,6 +796,7 @@ namespace ConsoleApp
                                                 {
                                                     Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                     axjvLink.JVClose();
+                                                    flg_exit = true;
                                                     break;
                                                 }
 
@@ -994,6 +999,7 @@ namespace ConsoleApp
                                                 {
                                                     Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                     axjvLink.JVClose();
+                                                    flg_exit = true;
                                                     break;
                                                 }
 
@@ -1105,6 +1111,7 @@ namespace ConsoleApp
                                                 {
                                                     Console.WriteLine(dataspec + "JVReadエラー(" + retValue_JVRead.ToString() + ")");
                                                     axjvLink.JVClose();
+                                                    flg_exit = true;
                                                     break;
                                                 }
 
