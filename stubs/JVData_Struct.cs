@@ -1,8 +1,9 @@
 // JV-Data レコード構造体の代役 (stand-in for the JV-Data record structures of the SDK).
 // ハンドラが読むメンバだけを持ち、SetDataB は JV-Data のレイアウトどおりの
 // バイト位置 (Shift-JIS, 1 始まり) で切り出す。型名はレコードが JV_<種別>、入れ子が
-// JV_<種別>_<メンバ> (複数レコードで同じ形のものは JV_<メンバ>)。入れ子の Set(b, o) の
-// o はその要素の先頭位置で、メンバはそこからの相対位置で切る。
+// JV_<種別>_<メンバ> (同じ形の入れ子は一つの型にまとめ、JV_id や JV_Date のような名にする)。
+// 入れ子の Set(b, o) の o はその要素の先頭位置で、メンバはそこからの相対位置で切る
+// (JV_ChakuKaisu は着回数一つの桁数も受け取る)。
 // 位置と長さは shared/jvdata-layout.tsv のとおり (そこから機械的に書き出したもの)。
 using System.Text;
 
@@ -57,7 +58,7 @@ namespace JVData_Struct
         public string Kyori = "";
         public string TrackCD = "";
         public string CourseKubunCD = "";
-        public JV_TK_HandiDate HandiDate = new JV_TK_HandiDate();
+        public JV_Date HandiDate = new JV_Date();
         public string TorokuTosu = "";
         public JV_TK_TokuUmaInfo[] TokuUmaInfo = JVCut.Array<JV_TK_TokuUmaInfo>(300);
 
@@ -82,7 +83,7 @@ namespace JVData_Struct
     {
         public string RecordSpec = "";
         public string DataKubun = "";
-        public JV_head_MakeDate MakeDate = new JV_head_MakeDate();
+        public JV_Date MakeDate = new JV_Date();
 
         internal void Set(byte[] b, int o)
         {
@@ -162,7 +163,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_TK_HandiDate
+    public class JV_Date
     {
         public string Year = "";
         public string Month = "";
@@ -201,20 +202,6 @@ namespace JVData_Struct
             ChokyosiRyakusyo = JVCut.Mid(b, o + 58, 8);
             Futan = JVCut.Mid(b, o + 66, 3);
             Koryu = JVCut.Mid(b, o + 69, 1);
-        }
-    }
-
-    public class JV_head_MakeDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
         }
     }
 
@@ -467,12 +454,12 @@ namespace JVData_Struct
         public string[] HenkanUma = JVCut.Strings(28);
         public string[] HenkanWaku = JVCut.Strings(8);
         public string[] HenkanDoWaku = JVCut.Strings(8);
-        public JV_HR_PayTansyo[] PayTansyo = JVCut.Array<JV_HR_PayTansyo>(3);
-        public JV_HR_PayFukusyo[] PayFukusyo = JVCut.Array<JV_HR_PayFukusyo>(5);
-        public JV_HR_PayWakuren[] PayWakuren = JVCut.Array<JV_HR_PayWakuren>(3);
-        public JV_HR_PayUmaren[] PayUmaren = JVCut.Array<JV_HR_PayUmaren>(3);
-        public JV_HR_PayWide[] PayWide = JVCut.Array<JV_HR_PayWide>(7);
-        public JV_HR_PayUmatan[] PayUmatan = JVCut.Array<JV_HR_PayUmatan>(6);
+        public JV_HR_Pay[] PayTansyo = JVCut.Array<JV_HR_Pay>(3);
+        public JV_HR_Pay[] PayFukusyo = JVCut.Array<JV_HR_Pay>(5);
+        public JV_HR_Pay[] PayWakuren = JVCut.Array<JV_HR_Pay>(3);
+        public JV_HR_PayKumi[] PayUmaren = JVCut.Array<JV_HR_PayKumi>(3);
+        public JV_HR_PayKumi[] PayWide = JVCut.Array<JV_HR_PayKumi>(7);
+        public JV_HR_PayKumi[] PayUmatan = JVCut.Array<JV_HR_PayKumi>(6);
         public JV_HR_PaySanrenpuku[] PaySanrenpuku = JVCut.Array<JV_HR_PaySanrenpuku>(3);
         public JV_HR_PaySanrentan[] PaySanrentan = JVCut.Array<JV_HR_PaySanrentan>(6);
 
@@ -500,7 +487,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_HR_PayTansyo
+    public class JV_HR_Pay
     {
         public string Umaban = "";
         public string Pay = "";
@@ -514,63 +501,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_HR_PayFukusyo
-    {
-        public string Umaban = "";
-        public string Pay = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Umaban = JVCut.Mid(b, o, 2);
-            Pay = JVCut.Mid(b, o + 2, 9);
-            Ninki = JVCut.Mid(b, o + 11, 2);
-        }
-    }
-
-    public class JV_HR_PayWakuren
-    {
-        public string Umaban = "";
-        public string Pay = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Umaban = JVCut.Mid(b, o, 2);
-            Pay = JVCut.Mid(b, o + 2, 9);
-            Ninki = JVCut.Mid(b, o + 11, 2);
-        }
-    }
-
-    public class JV_HR_PayUmaren
-    {
-        public string Kumi = "";
-        public string Pay = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kumi = JVCut.Mid(b, o, 4);
-            Pay = JVCut.Mid(b, o + 4, 9);
-            Ninki = JVCut.Mid(b, o + 13, 3);
-        }
-    }
-
-    public class JV_HR_PayWide
-    {
-        public string Kumi = "";
-        public string Pay = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kumi = JVCut.Mid(b, o, 4);
-            Pay = JVCut.Mid(b, o + 4, 9);
-            Ninki = JVCut.Mid(b, o + 13, 3);
-        }
-    }
-
-    public class JV_HR_PayUmatan
+    public class JV_HR_PayKumi
     {
         public string Kumi = "";
         public string Pay = "";
@@ -624,12 +555,12 @@ namespace JVData_Struct
         public string[] HenkanUma = JVCut.Strings(28);
         public string[] HenkanWaku = JVCut.Strings(8);
         public string[] HenkanDoWaku = JVCut.Strings(8);
-        public JV_H1_HyoTansyo[] HyoTansyo = JVCut.Array<JV_H1_HyoTansyo>(28);
-        public JV_H1_HyoFukusyo[] HyoFukusyo = JVCut.Array<JV_H1_HyoFukusyo>(28);
-        public JV_H1_HyoWakuren[] HyoWakuren = JVCut.Array<JV_H1_HyoWakuren>(36);
-        public JV_H1_HyoUmaren[] HyoUmaren = JVCut.Array<JV_H1_HyoUmaren>(153);
-        public JV_H1_HyoWide[] HyoWide = JVCut.Array<JV_H1_HyoWide>(153);
-        public JV_H1_HyoUmatan[] HyoUmatan = JVCut.Array<JV_H1_HyoUmatan>(306);
+        public JV_H1_Hyo[] HyoTansyo = JVCut.Array<JV_H1_Hyo>(28);
+        public JV_H1_Hyo[] HyoFukusyo = JVCut.Array<JV_H1_Hyo>(28);
+        public JV_H1_Hyo[] HyoWakuren = JVCut.Array<JV_H1_Hyo>(36);
+        public JV_H1_HyoKumi[] HyoUmaren = JVCut.Array<JV_H1_HyoKumi>(153);
+        public JV_H1_HyoKumi[] HyoWide = JVCut.Array<JV_H1_HyoKumi>(153);
+        public JV_H1_HyoKumi[] HyoUmatan = JVCut.Array<JV_H1_HyoKumi>(306);
         public JV_H1_HyoSanrenpuku[] HyoSanrenpuku = JVCut.Array<JV_H1_HyoSanrenpuku>(816);
         public string[] HyoTotal = JVCut.Strings(14);
 
@@ -656,7 +587,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_H1_HyoTansyo
+    public class JV_H1_Hyo
     {
         public string Umaban = "";
         public string Hyo = "";
@@ -670,63 +601,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_H1_HyoFukusyo
-    {
-        public string Umaban = "";
-        public string Hyo = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Umaban = JVCut.Mid(b, o, 2);
-            Hyo = JVCut.Mid(b, o + 2, 11);
-            Ninki = JVCut.Mid(b, o + 13, 2);
-        }
-    }
-
-    public class JV_H1_HyoWakuren
-    {
-        public string Umaban = "";
-        public string Hyo = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Umaban = JVCut.Mid(b, o, 2);
-            Hyo = JVCut.Mid(b, o + 2, 11);
-            Ninki = JVCut.Mid(b, o + 13, 2);
-        }
-    }
-
-    public class JV_H1_HyoUmaren
-    {
-        public string Kumi = "";
-        public string Hyo = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kumi = JVCut.Mid(b, o, 4);
-            Hyo = JVCut.Mid(b, o + 4, 11);
-            Ninki = JVCut.Mid(b, o + 15, 3);
-        }
-    }
-
-    public class JV_H1_HyoWide
-    {
-        public string Kumi = "";
-        public string Hyo = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kumi = JVCut.Mid(b, o, 4);
-            Hyo = JVCut.Mid(b, o + 4, 11);
-            Ninki = JVCut.Mid(b, o + 15, 3);
-        }
-    }
-
-    public class JV_H1_HyoUmatan
+    public class JV_H1_HyoKumi
     {
         public string Kumi = "";
         public string Hyo = "";
@@ -903,7 +778,7 @@ namespace JVData_Struct
         public string TorokuTosu = "";
         public string SyussoTosu = "";
         public string UmarenFlag = "";
-        public JV_O2_OddsUmarenInfo[] OddsUmarenInfo = JVCut.Array<JV_O2_OddsUmarenInfo>(153);
+        public JV_OddsKumiInfo[] OddsUmarenInfo = JVCut.Array<JV_OddsKumiInfo>(153);
         public string TotalHyosuUmaren = "";
 
         public void SetDataB(ref string strBuff)
@@ -920,7 +795,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_O2_OddsUmarenInfo
+    public class JV_OddsKumiInfo
     {
         public string Kumi = "";
         public string Odds = "";
@@ -985,7 +860,7 @@ namespace JVData_Struct
         public string TorokuTosu = "";
         public string SyussoTosu = "";
         public string UmatanFlag = "";
-        public JV_O4_OddsUmatanInfo[] OddsUmatanInfo = JVCut.Array<JV_O4_OddsUmatanInfo>(306);
+        public JV_OddsKumiInfo[] OddsUmatanInfo = JVCut.Array<JV_OddsKumiInfo>(306);
         public string TotalHyosuUmatan = "";
 
         public void SetDataB(ref string strBuff)
@@ -999,20 +874,6 @@ namespace JVData_Struct
             UmatanFlag = JVCut.Mid(b, 40, 1);
             for (int i = 0; i < 306; i++) OddsUmatanInfo[i].Set(b, 41 + 13 * i);
             TotalHyosuUmatan = JVCut.Mid(b, 4019, 11);
-        }
-    }
-
-    public class JV_O4_OddsUmatanInfo
-    {
-        public string Kumi = "";
-        public string Odds = "";
-        public string Ninki = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kumi = JVCut.Mid(b, o, 4);
-            Odds = JVCut.Mid(b, o + 4, 6);
-            Ninki = JVCut.Mid(b, o + 10, 3);
         }
     }
 
@@ -1100,7 +961,7 @@ namespace JVData_Struct
     public class JV_WF
     {
         public JV_head head = new JV_head();
-        public JV_WF_KaisaiDate KaisaiDate = new JV_WF_KaisaiDate();
+        public JV_Date KaisaiDate = new JV_Date();
         public JV_WF_WFRaceInfo[] WFRaceInfo = JVCut.Array<JV_WF_WFRaceInfo>(5);
         public string Hatsubai_Hyo = "";
         public JV_WF_WFYukoHyoInfo[] WFYukoHyoInfo = JVCut.Array<JV_WF_WFYukoHyoInfo>(5);
@@ -1125,20 +986,6 @@ namespace JVData_Struct
             COShoki = JVCut.Mid(b, 137, 15);
             COZanDaka = JVCut.Mid(b, 152, 15);
             for (int i = 0; i < 243; i++) WFPayInfo[i].Set(b, 167 + 29 * i);
-        }
-    }
-
-    public class JV_WF_KaisaiDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
         }
     }
 
@@ -1212,9 +1059,9 @@ namespace JVData_Struct
         public JV_head head = new JV_head();
         public string KettoNum = "";
         public string DelKubun = "";
-        public JV_UM_RegDate RegDate = new JV_UM_RegDate();
-        public JV_DelDate DelDate = new JV_DelDate();
-        public JV_BirthDate BirthDate = new JV_BirthDate();
+        public JV_Date RegDate = new JV_Date();
+        public JV_Date DelDate = new JV_Date();
+        public JV_Date BirthDate = new JV_Date();
         public string Bamei = "";
         public string BameiKana = "";
         public string BameiEng = "";
@@ -1239,11 +1086,11 @@ namespace JVData_Struct
         public string RuikeiFukaSyogai = "";
         public string RuikeiSyutokuHeichi = "";
         public string RuikeiSyutokuSyogai = "";
-        public JV_UM_ChakuSogo ChakuSogo = new JV_UM_ChakuSogo();
-        public JV_UM_ChakuChuo ChakuChuo = new JV_UM_ChakuChuo();
-        public JV_UM_ChakuKaisuBa[] ChakuKaisuBa = JVCut.Array<JV_UM_ChakuKaisuBa>(7);
-        public JV_UM_ChakuKaisuJyotai[] ChakuKaisuJyotai = JVCut.Array<JV_UM_ChakuKaisuJyotai>(12);
-        public JV_UM_ChakuKaisuKyori[] ChakuKaisuKyori = JVCut.Array<JV_UM_ChakuKaisuKyori>(6);
+        public JV_ChakuKaisu ChakuSogo = new JV_ChakuKaisu();
+        public JV_ChakuKaisu ChakuChuo = new JV_ChakuKaisu();
+        public JV_ChakuKaisu[] ChakuKaisuBa = JVCut.Array<JV_ChakuKaisu>(7);
+        public JV_ChakuKaisu[] ChakuKaisuJyotai = JVCut.Array<JV_ChakuKaisu>(12);
+        public JV_ChakuKaisu[] ChakuKaisuKyori = JVCut.Array<JV_ChakuKaisu>(6);
         public string[] Kyakusitu = JVCut.Strings(4);
         public string RaceCount = "";
 
@@ -1280,55 +1127,13 @@ namespace JVData_Struct
             RuikeiFukaSyogai = JVCut.Mid(b, 1080, 9);
             RuikeiSyutokuHeichi = JVCut.Mid(b, 1089, 9);
             RuikeiSyutokuSyogai = JVCut.Mid(b, 1098, 9);
-            ChakuSogo.Set(b, 1107);
-            ChakuChuo.Set(b, 1125);
-            for (int i = 0; i < 7; i++) ChakuKaisuBa[i].Set(b, 1143 + 18 * i);
-            for (int i = 0; i < 12; i++) ChakuKaisuJyotai[i].Set(b, 1269 + 18 * i);
-            for (int i = 0; i < 6; i++) ChakuKaisuKyori[i].Set(b, 1485 + 18 * i);
+            ChakuSogo.Set(b, 1107, 3);
+            ChakuChuo.Set(b, 1125, 3);
+            for (int i = 0; i < 7; i++) ChakuKaisuBa[i].Set(b, 1143 + 18 * i, 3);
+            for (int i = 0; i < 12; i++) ChakuKaisuJyotai[i].Set(b, 1269 + 18 * i, 3);
+            for (int i = 0; i < 6; i++) ChakuKaisuKyori[i].Set(b, 1485 + 18 * i, 3);
             JVCut.Fill(Kyakusitu, b, 1593, 3, 3);
             RaceCount = JVCut.Mid(b, 1605, 3);
-        }
-    }
-
-    public class JV_UM_RegDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
-    public class JV_DelDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
-    public class JV_BirthDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
         }
     }
 
@@ -1344,53 +1149,13 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_UM_ChakuSogo
+    public class JV_ChakuKaisu
     {
         public string[] ChakuKaisu = JVCut.Strings(6);
 
-        internal void Set(byte[] b, int o)
+        internal void Set(byte[] b, int o, int length)
         {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_UM_ChakuChuo
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_UM_ChakuKaisuBa
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_UM_ChakuKaisuJyotai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_UM_ChakuKaisuKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
+            JVCut.Fill(ChakuKaisu, b, o, length, length);
         }
     }
 
@@ -1400,9 +1165,9 @@ namespace JVData_Struct
         public JV_head head = new JV_head();
         public string KisyuCode = "";
         public string DelKubun = "";
-        public JV_IssueDate IssueDate = new JV_IssueDate();
-        public JV_DelDate DelDate = new JV_DelDate();
-        public JV_BirthDate BirthDate = new JV_BirthDate();
+        public JV_Date IssueDate = new JV_Date();
+        public JV_Date DelDate = new JV_Date();
+        public JV_Date BirthDate = new JV_Date();
         public string KisyuName = "";
         public string KisyuNameKana = "";
         public string KisyuRyakusyo = "";
@@ -1446,23 +1211,9 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_IssueDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
     public class JV_KS_HatuKiJyo
     {
-        public JV_KS_HatuKiJyo_Hatukijyoid Hatukijyoid = new JV_KS_HatuKiJyo_Hatukijyoid();
+        public JV_id Hatukijyoid = new JV_id();
         public string SyussoTosu = "";
         public string KettoNum = "";
         public string Bamei = "";
@@ -1482,7 +1233,7 @@ namespace JVData_Struct
 
     public class JV_KS_HatuSyori
     {
-        public JV_KS_HatuSyori_Hatukijyoid Hatukijyoid = new JV_KS_HatuSyori_Hatukijyoid();
+        public JV_id Hatukijyoid = new JV_id();
         public string SyussoTosu = "";
         public string KettoNum = "";
         public string Bamei = "";
@@ -1498,7 +1249,7 @@ namespace JVData_Struct
 
     public class JV_SaikinJyusyo
     {
-        public JV_SaikinJyusyo_SaikinJyusyoid SaikinJyusyoid = new JV_SaikinJyusyo_SaikinJyusyoid();
+        public JV_id SaikinJyusyoid = new JV_id();
         public string Hondai = "";
         public string Ryakusyo10 = "";
         public string Ryakusyo6 = "";
@@ -1529,10 +1280,10 @@ namespace JVData_Struct
         public string HonSyokinSyogai = "";
         public string FukaSyokinHeichi = "";
         public string FukaSyokinSyogai = "";
-        public JV_HonZenRuikei_ChakuKaisuHeichi ChakuKaisuHeichi = new JV_HonZenRuikei_ChakuKaisuHeichi();
-        public JV_HonZenRuikei_ChakuKaisuSyogai ChakuKaisuSyogai = new JV_HonZenRuikei_ChakuKaisuSyogai();
-        public JV_HonZenRuikei_ChakuKaisuJyo[] ChakuKaisuJyo = JVCut.Array<JV_HonZenRuikei_ChakuKaisuJyo>(20);
-        public JV_HonZenRuikei_ChakuKaisuKyori[] ChakuKaisuKyori = JVCut.Array<JV_HonZenRuikei_ChakuKaisuKyori>(6);
+        public JV_ChakuKaisu ChakuKaisuHeichi = new JV_ChakuKaisu();
+        public JV_ChakuKaisu ChakuKaisuSyogai = new JV_ChakuKaisu();
+        public JV_ChakuKaisu[] ChakuKaisuJyo = JVCut.Array<JV_ChakuKaisu>(20);
+        public JV_ChakuKaisu[] ChakuKaisuKyori = JVCut.Array<JV_ChakuKaisu>(6);
 
         internal void Set(byte[] b, int o)
         {
@@ -1541,110 +1292,10 @@ namespace JVData_Struct
             HonSyokinSyogai = JVCut.Mid(b, o + 14, 10);
             FukaSyokinHeichi = JVCut.Mid(b, o + 24, 10);
             FukaSyokinSyogai = JVCut.Mid(b, o + 34, 10);
-            ChakuKaisuHeichi.Set(b, o + 44);
-            ChakuKaisuSyogai.Set(b, o + 80);
-            for (int i = 0; i < 20; i++) ChakuKaisuJyo[i].Set(b, o + 116 + 36 * i);
-            for (int i = 0; i < 6; i++) ChakuKaisuKyori[i].Set(b, o + 836 + 36 * i);
-        }
-    }
-
-    public class JV_KS_HatuKiJyo_Hatukijyoid
-    {
-        public string Year = "";
-        public string MonthDay = "";
-        public string JyoCD = "";
-        public string Kaiji = "";
-        public string Nichiji = "";
-        public string RaceNum = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            MonthDay = JVCut.Mid(b, o + 4, 4);
-            JyoCD = JVCut.Mid(b, o + 8, 2);
-            Kaiji = JVCut.Mid(b, o + 10, 2);
-            Nichiji = JVCut.Mid(b, o + 12, 2);
-            RaceNum = JVCut.Mid(b, o + 14, 2);
-        }
-    }
-
-    public class JV_KS_HatuSyori_Hatukijyoid
-    {
-        public string Year = "";
-        public string MonthDay = "";
-        public string JyoCD = "";
-        public string Kaiji = "";
-        public string Nichiji = "";
-        public string RaceNum = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            MonthDay = JVCut.Mid(b, o + 4, 4);
-            JyoCD = JVCut.Mid(b, o + 8, 2);
-            Kaiji = JVCut.Mid(b, o + 10, 2);
-            Nichiji = JVCut.Mid(b, o + 12, 2);
-            RaceNum = JVCut.Mid(b, o + 14, 2);
-        }
-    }
-
-    public class JV_SaikinJyusyo_SaikinJyusyoid
-    {
-        public string Year = "";
-        public string MonthDay = "";
-        public string JyoCD = "";
-        public string Kaiji = "";
-        public string Nichiji = "";
-        public string RaceNum = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            MonthDay = JVCut.Mid(b, o + 4, 4);
-            JyoCD = JVCut.Mid(b, o + 8, 2);
-            Kaiji = JVCut.Mid(b, o + 10, 2);
-            Nichiji = JVCut.Mid(b, o + 12, 2);
-            RaceNum = JVCut.Mid(b, o + 14, 2);
-        }
-    }
-
-    public class JV_HonZenRuikei_ChakuKaisuHeichi
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 6, 6);
-        }
-    }
-
-    public class JV_HonZenRuikei_ChakuKaisuSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 6, 6);
-        }
-    }
-
-    public class JV_HonZenRuikei_ChakuKaisuJyo
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 6, 6);
-        }
-    }
-
-    public class JV_HonZenRuikei_ChakuKaisuKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 6, 6);
+            ChakuKaisuHeichi.Set(b, o + 44, 6);
+            ChakuKaisuSyogai.Set(b, o + 80, 6);
+            for (int i = 0; i < 20; i++) ChakuKaisuJyo[i].Set(b, o + 116 + 36 * i, 6);
+            for (int i = 0; i < 6; i++) ChakuKaisuKyori[i].Set(b, o + 836 + 36 * i, 6);
         }
     }
 
@@ -1654,9 +1305,9 @@ namespace JVData_Struct
         public JV_head head = new JV_head();
         public string ChokyosiCode = "";
         public string DelKubun = "";
-        public JV_IssueDate IssueDate = new JV_IssueDate();
-        public JV_DelDate DelDate = new JV_DelDate();
-        public JV_BirthDate BirthDate = new JV_BirthDate();
+        public JV_Date IssueDate = new JV_Date();
+        public JV_Date DelDate = new JV_Date();
+        public JV_Date BirthDate = new JV_Date();
         public string ChokyosiName = "";
         public string ChokyosiNameKana = "";
         public string ChokyosiRyakusyo = "";
@@ -1863,7 +1514,7 @@ namespace JVData_Struct
     {
         public JV_head head = new JV_head();
         public string KettoNum = "";
-        public JV_BirthDate BirthDate = new JV_BirthDate();
+        public JV_Date BirthDate = new JV_Date();
         public string SexCD = "";
         public string HinsyuCD = "";
         public string KeiroCD = "";
@@ -2020,15 +1671,15 @@ namespace JVData_Struct
         public string RuikeiFukaSyogai = "";
         public string RuikeiSyutokuHeichi = "";
         public string RuikeiSyutokuSyogai = "";
-        public JV_CK_UmaChaku_ChakuSogo ChakuSogo = new JV_CK_UmaChaku_ChakuSogo();
-        public JV_CK_UmaChaku_ChakuChuo ChakuChuo = new JV_CK_UmaChaku_ChakuChuo();
-        public JV_CK_UmaChaku_ChakuKaisuBa[] ChakuKaisuBa = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuBa>(7);
-        public JV_CK_UmaChaku_ChakuKaisuJyotai[] ChakuKaisuJyotai = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuJyotai>(12);
-        public JV_CK_UmaChaku_ChakuKaisuSibaKyori[] ChakuKaisuSibaKyori = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuSibaKyori>(9);
-        public JV_CK_UmaChaku_ChakuKaisuDirtKyori[] ChakuKaisuDirtKyori = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuDirtKyori>(9);
-        public JV_CK_UmaChaku_ChakuKaisuJyoSiba[] ChakuKaisuJyoSiba = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuJyoSiba>(10);
-        public JV_CK_UmaChaku_ChakuKaisuJyoDirt[] ChakuKaisuJyoDirt = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuJyoDirt>(10);
-        public JV_CK_UmaChaku_ChakuKaisuJyoSyogai[] ChakuKaisuJyoSyogai = JVCut.Array<JV_CK_UmaChaku_ChakuKaisuJyoSyogai>(10);
+        public JV_ChakuKaisu ChakuSogo = new JV_ChakuKaisu();
+        public JV_ChakuKaisu ChakuChuo = new JV_ChakuKaisu();
+        public JV_ChakuKaisu[] ChakuKaisuBa = JVCut.Array<JV_ChakuKaisu>(7);
+        public JV_ChakuKaisu[] ChakuKaisuJyotai = JVCut.Array<JV_ChakuKaisu>(12);
+        public JV_ChakuKaisu[] ChakuKaisuSibaKyori = JVCut.Array<JV_ChakuKaisu>(9);
+        public JV_ChakuKaisu[] ChakuKaisuDirtKyori = JVCut.Array<JV_ChakuKaisu>(9);
+        public JV_ChakuKaisu[] ChakuKaisuJyoSiba = JVCut.Array<JV_ChakuKaisu>(10);
+        public JV_ChakuKaisu[] ChakuKaisuJyoDirt = JVCut.Array<JV_ChakuKaisu>(10);
+        public JV_ChakuKaisu[] ChakuKaisuJyoSyogai = JVCut.Array<JV_ChakuKaisu>(10);
         public string[] Kyakusitu = JVCut.Strings(4);
         public string RaceCount = "";
 
@@ -2042,15 +1693,15 @@ namespace JVData_Struct
             RuikeiFukaSyogai = JVCut.Mid(b, o + 73, 9);
             RuikeiSyutokuHeichi = JVCut.Mid(b, o + 82, 9);
             RuikeiSyutokuSyogai = JVCut.Mid(b, o + 91, 9);
-            ChakuSogo.Set(b, o + 100);
-            ChakuChuo.Set(b, o + 118);
-            for (int i = 0; i < 7; i++) ChakuKaisuBa[i].Set(b, o + 136 + 18 * i);
-            for (int i = 0; i < 12; i++) ChakuKaisuJyotai[i].Set(b, o + 262 + 18 * i);
-            for (int i = 0; i < 9; i++) ChakuKaisuSibaKyori[i].Set(b, o + 478 + 18 * i);
-            for (int i = 0; i < 9; i++) ChakuKaisuDirtKyori[i].Set(b, o + 640 + 18 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSiba[i].Set(b, o + 802 + 18 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoDirt[i].Set(b, o + 982 + 18 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSyogai[i].Set(b, o + 1162 + 18 * i);
+            ChakuSogo.Set(b, o + 100, 3);
+            ChakuChuo.Set(b, o + 118, 3);
+            for (int i = 0; i < 7; i++) ChakuKaisuBa[i].Set(b, o + 136 + 18 * i, 3);
+            for (int i = 0; i < 12; i++) ChakuKaisuJyotai[i].Set(b, o + 262 + 18 * i, 3);
+            for (int i = 0; i < 9; i++) ChakuKaisuSibaKyori[i].Set(b, o + 478 + 18 * i, 3);
+            for (int i = 0; i < 9; i++) ChakuKaisuDirtKyori[i].Set(b, o + 640 + 18 * i, 3);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoSiba[i].Set(b, o + 802 + 18 * i, 3);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoDirt[i].Set(b, o + 982 + 18 * i, 3);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoSyogai[i].Set(b, o + 1162 + 18 * i, 3);
             JVCut.Fill(Kyakusitu, b, o + 1342, 3, 3);
             RaceCount = JVCut.Mid(b, o + 1354, 3);
         }
@@ -2060,7 +1711,7 @@ namespace JVData_Struct
     {
         public string KisyuCode = "";
         public string KisyuName = "";
-        public JV_CK_KisyuChaku_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_KisyuChaku_HonRuikei>(2);
+        public JV_CK_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_HonRuikei>(2);
 
         internal void Set(byte[] b, int o)
         {
@@ -2074,7 +1725,7 @@ namespace JVData_Struct
     {
         public string ChokyosiCode = "";
         public string ChokyosiName = "";
-        public JV_CK_ChokyoChaku_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei>(2);
+        public JV_CK_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_HonRuikei>(2);
 
         internal void Set(byte[] b, int o)
         {
@@ -2089,7 +1740,7 @@ namespace JVData_Struct
         public string BanusiCode = "";
         public string BanusiName_Co = "";
         public string BanusiName = "";
-        public JV_CK_BanusiChaku_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_BanusiChaku_HonRuikei>(2);
+        public JV_HonRuikei[] HonRuikei = JVCut.Array<JV_HonRuikei>(2);
 
         internal void Set(byte[] b, int o)
         {
@@ -2105,7 +1756,7 @@ namespace JVData_Struct
         public string BreederCode = "";
         public string BreederName_Co = "";
         public string BreederName = "";
-        public JV_CK_BreederChaku_HonRuikei[] HonRuikei = JVCut.Array<JV_CK_BreederChaku_HonRuikei>(2);
+        public JV_HonRuikei[] HonRuikei = JVCut.Array<JV_HonRuikei>(2);
 
         internal void Set(byte[] b, int o)
         {
@@ -2116,111 +1767,21 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_CK_UmaChaku_ChakuSogo
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuChuo
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuBa
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuJyotai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuSibaKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuDirtKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuJyoSiba
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuJyoDirt
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_UmaChaku_ChakuKaisuJyoSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei
+    public class JV_CK_HonRuikei
     {
         public string SetYear = "";
         public string HonSyokinHeichi = "";
         public string HonSyokinSyogai = "";
         public string FukaSyokinHeichi = "";
         public string FukaSyokinSyogai = "";
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSiba ChakuKaisuSiba = new JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSiba();
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirt ChakuKaisuDirt = new JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirt();
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSyogai ChakuKaisuSyogai = new JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSyogai();
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSibaKyori[] ChakuKaisuSibaKyori = JVCut.Array<JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSibaKyori>(9);
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirtKyori[] ChakuKaisuDirtKyori = JVCut.Array<JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirtKyori>(9);
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSiba[] ChakuKaisuJyoSiba = JVCut.Array<JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSiba>(10);
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoDirt[] ChakuKaisuJyoDirt = JVCut.Array<JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoDirt>(10);
-        public JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSyogai[] ChakuKaisuJyoSyogai = JVCut.Array<JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSyogai>(10);
+        public JV_ChakuKaisu ChakuKaisuSiba = new JV_ChakuKaisu();
+        public JV_ChakuKaisu ChakuKaisuDirt = new JV_ChakuKaisu();
+        public JV_ChakuKaisu ChakuKaisuSyogai = new JV_ChakuKaisu();
+        public JV_ChakuKaisu[] ChakuKaisuSibaKyori = JVCut.Array<JV_ChakuKaisu>(9);
+        public JV_ChakuKaisu[] ChakuKaisuDirtKyori = JVCut.Array<JV_ChakuKaisu>(9);
+        public JV_ChakuKaisu[] ChakuKaisuJyoSiba = JVCut.Array<JV_ChakuKaisu>(10);
+        public JV_ChakuKaisu[] ChakuKaisuJyoDirt = JVCut.Array<JV_ChakuKaisu>(10);
+        public JV_ChakuKaisu[] ChakuKaisuJyoSyogai = JVCut.Array<JV_ChakuKaisu>(10);
 
         internal void Set(byte[] b, int o)
         {
@@ -2229,240 +1790,14 @@ namespace JVData_Struct
             HonSyokinSyogai = JVCut.Mid(b, o + 14, 10);
             FukaSyokinHeichi = JVCut.Mid(b, o + 24, 10);
             FukaSyokinSyogai = JVCut.Mid(b, o + 34, 10);
-            ChakuKaisuSiba.Set(b, o + 44);
-            ChakuKaisuDirt.Set(b, o + 74);
-            ChakuKaisuSyogai.Set(b, o + 104);
-            for (int i = 0; i < 9; i++) ChakuKaisuSibaKyori[i].Set(b, o + 128 + 24 * i);
-            for (int i = 0; i < 9; i++) ChakuKaisuDirtKyori[i].Set(b, o + 344 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSiba[i].Set(b, o + 560 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoDirt[i].Set(b, o + 800 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSyogai[i].Set(b, o + 1040 + 18 * i);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei
-    {
-        public string SetYear = "";
-        public string HonSyokinHeichi = "";
-        public string HonSyokinSyogai = "";
-        public string FukaSyokinHeichi = "";
-        public string FukaSyokinSyogai = "";
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSiba ChakuKaisuSiba = new JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSiba();
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirt ChakuKaisuDirt = new JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirt();
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSyogai ChakuKaisuSyogai = new JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSyogai();
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSibaKyori[] ChakuKaisuSibaKyori = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSibaKyori>(9);
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirtKyori[] ChakuKaisuDirtKyori = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirtKyori>(9);
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSiba[] ChakuKaisuJyoSiba = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSiba>(10);
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoDirt[] ChakuKaisuJyoDirt = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoDirt>(10);
-        public JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSyogai[] ChakuKaisuJyoSyogai = JVCut.Array<JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSyogai>(10);
-
-        internal void Set(byte[] b, int o)
-        {
-            SetYear = JVCut.Mid(b, o, 4);
-            HonSyokinHeichi = JVCut.Mid(b, o + 4, 10);
-            HonSyokinSyogai = JVCut.Mid(b, o + 14, 10);
-            FukaSyokinHeichi = JVCut.Mid(b, o + 24, 10);
-            FukaSyokinSyogai = JVCut.Mid(b, o + 34, 10);
-            ChakuKaisuSiba.Set(b, o + 44);
-            ChakuKaisuDirt.Set(b, o + 74);
-            ChakuKaisuSyogai.Set(b, o + 104);
-            for (int i = 0; i < 9; i++) ChakuKaisuSibaKyori[i].Set(b, o + 128 + 24 * i);
-            for (int i = 0; i < 9; i++) ChakuKaisuDirtKyori[i].Set(b, o + 344 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSiba[i].Set(b, o + 560 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoDirt[i].Set(b, o + 800 + 24 * i);
-            for (int i = 0; i < 10; i++) ChakuKaisuJyoSyogai[i].Set(b, o + 1040 + 18 * i);
-        }
-    }
-
-    public class JV_CK_BanusiChaku_HonRuikei
-    {
-        public string SetYear = "";
-        public string HonSyokinTotal = "";
-        public string FukaSyokin = "";
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            SetYear = JVCut.Mid(b, o, 4);
-            HonSyokinTotal = JVCut.Mid(b, o + 4, 10);
-            FukaSyokin = JVCut.Mid(b, o + 14, 10);
-            JVCut.Fill(ChakuKaisu, b, o + 24, 6, 6);
-        }
-    }
-
-    public class JV_CK_BreederChaku_HonRuikei
-    {
-        public string SetYear = "";
-        public string HonSyokinTotal = "";
-        public string FukaSyokin = "";
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            SetYear = JVCut.Mid(b, o, 4);
-            HonSyokinTotal = JVCut.Mid(b, o + 4, 10);
-            FukaSyokin = JVCut.Mid(b, o + 14, 10);
-            JVCut.Fill(ChakuKaisu, b, o + 24, 6, 6);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSiba
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 5, 5);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirt
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 5, 5);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuSibaKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuDirtKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSiba
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoDirt
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_KisyuChaku_HonRuikei_ChakuKaisuJyoSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSiba
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 5, 5);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirt
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 5, 5);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuSibaKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuDirtKyori
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSiba
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoDirt
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 4, 4);
-        }
-    }
-
-    public class JV_CK_ChokyoChaku_HonRuikei_ChakuKaisuJyoSyogai
-    {
-        public string[] ChakuKaisu = JVCut.Strings(6);
-
-        internal void Set(byte[] b, int o)
-        {
-            JVCut.Fill(ChakuKaisu, b, o, 3, 3);
+            ChakuKaisuSiba.Set(b, o + 44, 5);
+            ChakuKaisuDirt.Set(b, o + 74, 5);
+            ChakuKaisuSyogai.Set(b, o + 104, 4);
+            for (int i = 0; i < 9; i++) ChakuKaisuSibaKyori[i].Set(b, o + 128 + 24 * i, 4);
+            for (int i = 0; i < 9; i++) ChakuKaisuDirtKyori[i].Set(b, o + 344 + 24 * i, 4);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoSiba[i].Set(b, o + 560 + 24 * i, 4);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoDirt[i].Set(b, o + 800 + 24 * i, 4);
+            for (int i = 0; i < 10; i++) ChakuKaisuJyoSyogai[i].Set(b, o + 1040 + 18 * i, 3);
         }
     }
 
@@ -2471,7 +1806,7 @@ namespace JVData_Struct
     {
         public JV_head head = new JV_head();
         public string TresenKubun = "";
-        public JV_ChokyoDate ChokyoDate = new JV_ChokyoDate();
+        public JV_Date ChokyoDate = new JV_Date();
         public string ChokyoTime = "";
         public string KettoNum = "";
         public string HaronTime4 = "";
@@ -2500,25 +1835,11 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_ChokyoDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
     // YS レコード (382 バイト)
     public class JV_YS
     {
         public JV_head head = new JV_head();
-        public JV_YS_id id = new JV_YS_id();
+        public JV_Kaisai_id id = new JV_Kaisai_id();
         public string YoubiCD = "";
         public JV_YS_JyusyoInfo[] JyusyoInfo = JVCut.Array<JV_YS_JyusyoInfo>(3);
 
@@ -2532,7 +1853,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_YS_id
+    public class JV_Kaisai_id
     {
         public string Year = "";
         public string MonthDay = "";
@@ -2593,8 +1914,8 @@ namespace JVData_Struct
         public string SaleCode = "";
         public string SaleHostName = "";
         public string SaleName = "";
-        public JV_HS_FromDate FromDate = new JV_HS_FromDate();
-        public JV_HS_ToDate ToDate = new JV_HS_ToDate();
+        public JV_Date FromDate = new JV_Date();
+        public JV_Date ToDate = new JV_Date();
         public string Barei = "";
         public string Price = "";
 
@@ -2613,34 +1934,6 @@ namespace JVData_Struct
             ToDate.Set(b, 180);
             Barei = JVCut.Mid(b, 188, 1);
             Price = JVCut.Mid(b, 189, 10);
-        }
-    }
-
-    public class JV_HS_FromDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
-    public class JV_HS_ToDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
         }
     }
 
@@ -2669,7 +1962,7 @@ namespace JVData_Struct
         public string JyoCD = "";
         public string Kyori = "";
         public string TrackCD = "";
-        public JV_CS_KaishuDate KaishuDate = new JV_CS_KaishuDate();
+        public JV_Date KaishuDate = new JV_Date();
         public string CourseEx = "";
 
         public void SetDataB(ref string strBuff)
@@ -2684,26 +1977,12 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_CS_KaishuDate
-    {
-        public string Year = "";
-        public string Month = "";
-        public string Day = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            Month = JVCut.Mid(b, o + 4, 2);
-            Day = JVCut.Mid(b, o + 6, 2);
-        }
-    }
-
     // WC レコード (105 バイト)
     public class JV_WC
     {
         public JV_head head = new JV_head();
         public string TresenKubun = "";
-        public JV_ChokyoDate ChokyoDate = new JV_ChokyoDate();
+        public JV_Date ChokyoDate = new JV_Date();
         public string ChokyoTime = "";
         public string KettoNum = "";
         public string Course = "";
@@ -2767,7 +2046,7 @@ namespace JVData_Struct
     {
         public JV_head head = new JV_head();
         public JV_id id = new JV_id();
-        public JV_WH_HappyoTime HappyoTime = new JV_WH_HappyoTime();
+        public JV_HappyoTime HappyoTime = new JV_HappyoTime();
         public JV_WH_BataijyuInfo[] BataijyuInfo = JVCut.Array<JV_WH_BataijyuInfo>(18);
 
         public void SetDataB(ref string strBuff)
@@ -2777,22 +2056,6 @@ namespace JVData_Struct
             id.Set(b, 12);
             HappyoTime.Set(b, 28);
             for (int i = 0; i < 18; i++) BataijyuInfo[i].Set(b, 36 + 45 * i);
-        }
-    }
-
-    public class JV_WH_HappyoTime
-    {
-        public string Month = "";
-        public string Day = "";
-        public string Hour = "";
-        public string Minute = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Month = JVCut.Mid(b, o, 2);
-            Day = JVCut.Mid(b, o + 2, 2);
-            Hour = JVCut.Mid(b, o + 4, 2);
-            Minute = JVCut.Mid(b, o + 6, 2);
         }
     }
 
@@ -2818,11 +2081,11 @@ namespace JVData_Struct
     public class JV_WE
     {
         public JV_head head = new JV_head();
-        public JV_WE_id id = new JV_WE_id();
+        public JV_Kaisai_id id = new JV_Kaisai_id();
         public JV_HappyoTime HappyoTime = new JV_HappyoTime();
         public string HenkoID = "";
         public JV_TenkoBaba TenkoBaba = new JV_TenkoBaba();
-        public JV_WE_TenkoBabaBefore TenkoBabaBefore = new JV_WE_TenkoBabaBefore();
+        public JV_TenkoBaba TenkoBabaBefore = new JV_TenkoBaba();
 
         public void SetDataB(ref string strBuff)
         {
@@ -2833,38 +2096,6 @@ namespace JVData_Struct
             HenkoID = JVCut.Mid(b, 34, 1);
             TenkoBaba.Set(b, 35);
             TenkoBabaBefore.Set(b, 38);
-        }
-    }
-
-    public class JV_WE_id
-    {
-        public string Year = "";
-        public string MonthDay = "";
-        public string JyoCD = "";
-        public string Kaiji = "";
-        public string Nichiji = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Year = JVCut.Mid(b, o, 4);
-            MonthDay = JVCut.Mid(b, o + 4, 4);
-            JyoCD = JVCut.Mid(b, o + 8, 2);
-            Kaiji = JVCut.Mid(b, o + 10, 2);
-            Nichiji = JVCut.Mid(b, o + 12, 2);
-        }
-    }
-
-    public class JV_WE_TenkoBabaBefore
-    {
-        public string TenkoCD = "";
-        public string SibaBabaCD = "";
-        public string DirtBabaCD = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            TenkoCD = JVCut.Mid(b, o, 1);
-            SibaBabaCD = JVCut.Mid(b, o + 1, 1);
-            DirtBabaCD = JVCut.Mid(b, o + 2, 1);
         }
     }
 
@@ -2898,8 +2129,8 @@ namespace JVData_Struct
         public JV_HappyoTime HappyoTime = new JV_HappyoTime();
         public string Umaban = "";
         public string Bamei = "";
-        public JV_JC_JCInfoAfter JCInfoAfter = new JV_JC_JCInfoAfter();
-        public JV_JC_JCInfoBefore JCInfoBefore = new JV_JC_JCInfoBefore();
+        public JV_JC_JCInfo JCInfoAfter = new JV_JC_JCInfo();
+        public JV_JC_JCInfo JCInfoBefore = new JV_JC_JCInfo();
 
         public void SetDataB(ref string strBuff)
         {
@@ -2914,23 +2145,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_JC_JCInfoAfter
-    {
-        public string Futan = "";
-        public string KisyuCode = "";
-        public string KisyuName = "";
-        public string MinaraiCD = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Futan = JVCut.Mid(b, o, 3);
-            KisyuCode = JVCut.Mid(b, o + 3, 5);
-            KisyuName = JVCut.Mid(b, o + 8, 34);
-            MinaraiCD = JVCut.Mid(b, o + 42, 1);
-        }
-    }
-
-    public class JV_JC_JCInfoBefore
+    public class JV_JC_JCInfo
     {
         public string Futan = "";
         public string KisyuCode = "";
@@ -2952,8 +2167,8 @@ namespace JVData_Struct
         public JV_head head = new JV_head();
         public JV_id id = new JV_id();
         public JV_HappyoTime HappyoTime = new JV_HappyoTime();
-        public JV_TC_TCInfoAfter TCInfoAfter = new JV_TC_TCInfoAfter();
-        public JV_TC_TCInfoBefore TCInfoBefore = new JV_TC_TCInfoBefore();
+        public JV_TC_TCInfo TCInfoAfter = new JV_TC_TCInfo();
+        public JV_TC_TCInfo TCInfoBefore = new JV_TC_TCInfo();
 
         public void SetDataB(ref string strBuff)
         {
@@ -2966,19 +2181,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_TC_TCInfoAfter
-    {
-        public string Ji = "";
-        public string Fun = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Ji = JVCut.Mid(b, o, 2);
-            Fun = JVCut.Mid(b, o + 2, 2);
-        }
-    }
-
-    public class JV_TC_TCInfoBefore
+    public class JV_TC_TCInfo
     {
         public string Ji = "";
         public string Fun = "";
@@ -2996,8 +2199,8 @@ namespace JVData_Struct
         public JV_head head = new JV_head();
         public JV_id id = new JV_id();
         public JV_HappyoTime HappyoTime = new JV_HappyoTime();
-        public JV_CC_CCInfoAfter CCInfoAfter = new JV_CC_CCInfoAfter();
-        public JV_CC_CCInfoBefore CCInfoBefore = new JV_CC_CCInfoBefore();
+        public JV_CC_CCInfo CCInfoAfter = new JV_CC_CCInfo();
+        public JV_CC_CCInfo CCInfoBefore = new JV_CC_CCInfo();
         public string JiyuCd = "";
 
         public void SetDataB(ref string strBuff)
@@ -3012,19 +2215,7 @@ namespace JVData_Struct
         }
     }
 
-    public class JV_CC_CCInfoAfter
-    {
-        public string Kyori = "";
-        public string TruckCd = "";
-
-        internal void Set(byte[] b, int o)
-        {
-            Kyori = JVCut.Mid(b, o, 4);
-            TruckCd = JVCut.Mid(b, o + 4, 2);
-        }
-    }
-
-    public class JV_CC_CCInfoBefore
+    public class JV_CC_CCInfo
     {
         public string Kyori = "";
         public string TruckCd = "";
