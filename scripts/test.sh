@@ -11,5 +11,5 @@ if [ -n "$need" ]; then
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need
 fi
 bash scripts/db.sh
-dotnet build 002_wminolix/wminolix.csproj
+dotnet build wminolix/wminolix.csproj
 dotnet test tests/minolix.Tests.csproj
