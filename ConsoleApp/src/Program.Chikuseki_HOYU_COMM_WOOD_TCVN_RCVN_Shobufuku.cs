@@ -15,10 +15,10 @@ namespace ConsoleApp
         static void Chikuseki_HOYU(int option)
         {
             string dataspec = "HOYU";
-            string upd = "";
-            if (option == 1) upd = "CHIKUSEKI"; else upd = "SETUP";
+            string section = "";
+            if (option == 1) section = "CHIKUSEKI"; else section = "SETUP";
             // Only a value of exactly "0" skips this spec. Any other text lets the read go ahead.
-            if (GetValueString(upd, "HY", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
+            if (GetValueString(section, "HY", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
             Ft.HOYU = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             // Only the length is checked, not the characters. A wrong length waits for Enter and
             // then ends the whole process with exit code 0, so the specs that would follow are not
@@ -137,9 +137,9 @@ namespace ConsoleApp
         static void Chikuseki_COMM(int option)
         {
             string dataspec = "COMM";
-            string upd = "";
-            if (option == 1) upd = "CHIKUSEKI"; else upd = "SETUP";
-            if (GetValueString(upd, "CS", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
+            string section = "";
+            if (option == 1) section = "CHIKUSEKI"; else section = "SETUP";
+            if (GetValueString(section, "CS", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
             Ft.COMM = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.COMM.Length != 14)
             {
@@ -238,9 +238,9 @@ namespace ConsoleApp
         static void Chikuseki_WOOD(int option)
         {
             string dataspec = "WOOD";
-            string upd = "";
-            if (option == 1) upd = "CHIKUSEKI"; else upd = "SETUP";
-            if (GetValueString(upd, "WC", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
+            string section = "";
+            if (option == 1) section = "CHIKUSEKI"; else section = "SETUP";
+            if (GetValueString(section, "WC", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
             Ft.WOOD = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.WOOD.Length != 14)
             {
@@ -339,10 +339,10 @@ namespace ConsoleApp
         static void Chikuseki_TCVN() {
             string dataspec = "TCVN";
             int option = 2;
-            string upd = "KONSHU";
+            string section = "KONSHU";
             // The spec is skipped only when all eight keys UM, KS, CH, BR, BN, RC, RA and SE are
             // "0". If any one key is on, records of all eight types are dispatched below.
-            if (GetValueString(upd, "UM", ".\\minolix.ini") == "0" && GetValueString(upd, "KS", ".\\minolix.ini") == "0" && GetValueString(upd, "CH", ".\\minolix.ini") == "0" && GetValueString(upd, "BR", ".\\minolix.ini") == "0" && GetValueString(upd, "BN", ".\\minolix.ini") == "0" && GetValueString(upd, "RC", ".\\minolix.ini") == "0" && GetValueString(upd, "RA", ".\\minolix.ini") == "0" && GetValueString(upd, "SE", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
+            if (GetValueString(section, "UM", ".\\minolix.ini") == "0" && GetValueString(section, "KS", ".\\minolix.ini") == "0" && GetValueString(section, "CH", ".\\minolix.ini") == "0" && GetValueString(section, "BR", ".\\minolix.ini") == "0" && GetValueString(section, "BN", ".\\minolix.ini") == "0" && GetValueString(section, "RC", ".\\minolix.ini") == "0" && GetValueString(section, "RA", ".\\minolix.ini") == "0" && GetValueString(section, "SE", ".\\minolix.ini") == "0") { Console.WriteLine(dataspec + ":スキップ"); return; }
             Ft.TCVN = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.TCVN.Length != 14)
             {
@@ -474,8 +474,8 @@ namespace ConsoleApp
         {
             string dataspec = "RCVN";
             int option = 2;
-            string upd = "KONSHU";
-            if (GetValueString(upd, "UM", ".\\minolix.ini") == "0" && GetValueString(upd, "KS", ".\\minolix.ini") == "0" && GetValueString(upd, "CH", ".\\minolix.ini") == "0" && GetValueString(upd, "BR", ".\\minolix.ini") == "0" && GetValueString(upd, "BN", ".\\minolix.ini") == "0" && GetValueString(upd, "RC", ".\\minolix.ini") == "0" && GetValueString(upd, "RA", ".\\minolix.ini") == "0" && GetValueString(upd, "SE", ".\\minolix.ini") == "0") { Console.WriteLine("RCVN:スキップ"); return; }
+            string section = "KONSHU";
+            if (GetValueString(section, "UM", ".\\minolix.ini") == "0" && GetValueString(section, "KS", ".\\minolix.ini") == "0" && GetValueString(section, "CH", ".\\minolix.ini") == "0" && GetValueString(section, "BR", ".\\minolix.ini") == "0" && GetValueString(section, "BN", ".\\minolix.ini") == "0" && GetValueString(section, "RC", ".\\minolix.ini") == "0" && GetValueString(section, "RA", ".\\minolix.ini") == "0" && GetValueString(section, "SE", ".\\minolix.ini") == "0") { Console.WriteLine("RCVN:スキップ"); return; }
             Ft.RCVN = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.RCVN.Length != 14)
             {

@@ -13,17 +13,17 @@ namespace ConsoleApp
     {
         private static void H1(int option, string dataid)
         {
-            string option_str = "";
+            string section = "";
             if (option == 1)
-                option_str = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             else if (option == 2)
-                option_str = "KONSHU";
+                section = "KONSHU";
             else if (option == 3 || option == 4)
-                option_str = "SETUP";
+                section = "SETUP";
             else
-                option_str = "SOKUHO";
+                section = "SOKUHO";
 
-            if (GetValueString(option_str, "H1", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "H1", ".\\minolix.ini") == "0")
             {
                 if (option == 1 ||
                     option == 2 ||
@@ -693,17 +693,17 @@ namespace ConsoleApp
 
         private static void H6(int option, string dataid)
         {
-            string option_str = "";
+            string section = "";
             if (option == 1)
-                option_str = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             else if (option == 2)
-                option_str = "KONSHU";
+                section = "KONSHU";
             else if (option == 3 || option == 4)
-                option_str = "SETUP";
+                section = "SETUP";
             else
-                option_str = "SOKUHO";
+                section = "SOKUHO";
 
-            if (GetValueString(option_str, "H6", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "H6", ".\\minolix.ini") == "0")
             {
                 if (option == 1 ||
                     option == 2 ||

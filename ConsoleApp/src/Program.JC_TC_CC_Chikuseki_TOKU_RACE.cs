@@ -148,24 +148,24 @@ namespace ConsoleApp
         static void Chikuseki_TOKU(Int32 option)
         {
 
-            string chikukon_or_setup = "";
-            string section = "TOKU";
+            string section = "";
+            string dataspec = "TOKU";
             if (option == 1)
             {
-                chikukon_or_setup = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                chikukon_or_setup = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                chikukon_or_setup = "SETUP";
+                section = "SETUP";
             }
 
             // Only the exact value "0" turns TK off. Any other value, including one that differs
             // only by spaces, lets the download run.
-            if (GetValueString(chikukon_or_setup, "TK", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "TK", ".\\minolix.ini") == "0")
             {
                 Console.WriteLine("TOKU:スキップ");
                 return;
@@ -174,7 +174,7 @@ namespace ConsoleApp
             // The start time comes from key TOKU in section [FROMTIME] and must be exactly 14
             // characters long. Any other length waits for Enter and then ends the whole process
             // with exit code 0.
-            Ft.TOKU = GetValueString("FROMTIME", section, ".\\minolix.ini");
+            Ft.TOKU = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.TOKU.Length != 14)
             {
                 Console.WriteLine("エラー：[FROMTIME]TOKUの桁数が14ではありません．");
@@ -185,7 +185,7 @@ namespace ConsoleApp
 
             // JVOpen fills nReadCount, nDownloadCount and strLastFileTimestamp. Only the return
             // value is checked here.
-            retValue_JVOpen = axjvLink.JVOpen(section, Ft.TOKU, option, ref nReadCount, ref nDownloadCount, out strLastFileTimestamp);
+            retValue_JVOpen = axjvLink.JVOpen(dataspec, Ft.TOKU, option, ref nReadCount, ref nDownloadCount, out strLastFileTimestamp);
             // The count of files downloaded by JVOpen starts again at zero for each JVOpen.
             downloadedFileno = 0;  // JVOpenでダウンロードしたファイル数を初期化
             switch (retValue_JVOpen)
@@ -281,7 +281,7 @@ namespace ConsoleApp
                             switch (strBuff.Substring(0, 2))
                             {
                                 case "TK":
-                                    TK(option, section);
+                                    TK(option, dataspec);
                                     break;
                                 default:
                                     // Record types other than TK are skipped unread.
@@ -314,36 +314,36 @@ namespace ConsoleApp
         static void Chikuseki_RACE(Int32 option)
         {
 
-            string chikukon_or_setup = "";
-            string section = "RACE";
+            string section = "";
+            string dataspec = "RACE";
             if (option == 1)
             {
-                chikukon_or_setup = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                chikukon_or_setup = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                chikukon_or_setup = "SETUP";
+                section = "SETUP";
             }
 
             // This loop is skipped only when all thirteen record flags are "0". If any one flag is
             // on, the whole RACE data is opened and read.
-            if (GetValueString(chikukon_or_setup, "RA", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "SE", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "HR", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "H1", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "H6", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O1", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O2", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O3", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O4", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O5", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "O6", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "WF", ".\\minolix.ini") == "0" &&
-                GetValueString(chikukon_or_setup, "JG", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "RA", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "SE", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "HR", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "H1", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "H6", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O1", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O2", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O3", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O4", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O5", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "O6", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "WF", ".\\minolix.ini") == "0" &&
+                GetValueString(section, "JG", ".\\minolix.ini") == "0")
             {
                 Console.WriteLine("RACE:スキップ");
                 return;
@@ -351,7 +351,7 @@ namespace ConsoleApp
 
             // The start time comes from key RACE in section [FROMTIME] and must be exactly 14
             // characters long. Any other length waits for Enter and then exits with code 0.
-            Ft.RACE = GetValueString("FROMTIME", section, ".\\minolix.ini");
+            Ft.RACE = GetValueString("FROMTIME", dataspec, ".\\minolix.ini");
             if (Ft.RACE.Length != 14)
             {
                 Console.WriteLine("エラー：[FROMTIME]RACEの桁数が14ではありません．");
@@ -359,7 +359,7 @@ namespace ConsoleApp
                 Console.ReadLine();
                 Environment.Exit(0);
             }
-            retValue_JVOpen = axjvLink.JVOpen(section, Ft.RACE, option, ref nReadCount, ref nDownloadCount, out strLastFileTimestamp);
+            retValue_JVOpen = axjvLink.JVOpen(dataspec, Ft.RACE, option, ref nReadCount, ref nDownloadCount, out strLastFileTimestamp);
             downloadedFileno = 0;  // JVOpenでダウンロードしたファイル数を初期化
             switch (retValue_JVOpen)
             {
@@ -673,48 +673,48 @@ namespace ConsoleApp
                     default:
                         if (retValue_JVRead > 0)    //ダウンロード中ファイルをすべて読み込んだ場合は、0がかえる。
                         {
-                            // Each handler gets the option and section so it can apply its own
+                            // Each handler gets the option and data spec so it can apply its own
                             // settings. Types not listed here are skipped.
                             switch (strBuff.Substring(0, 2))
                             {
                                 case "RA":
-                                    RA(option, section);
+                                    RA(option, dataspec);
                                     break;
                                 case "SE":
-                                    SE(option, section);
+                                    SE(option, dataspec);
                                     break;
                                 case "HR":
-                                    HR(option, section);
+                                    HR(option, dataspec);
                                     break;
                                 case "H1":
-                                    H1(option, section);
+                                    H1(option, dataspec);
                                     break;
                                 case "H6":
-                                    H6(option, section);
+                                    H6(option, dataspec);
                                     break;
                                 case "O1":
-                                    O1(option, section);
+                                    O1(option, dataspec);
                                     break;
                                 case "O2":
-                                    O2(option, section);
+                                    O2(option, dataspec);
                                     break;
                                 case "O3":
-                                    O3(option, section);
+                                    O3(option, dataspec);
                                     break;
                                 case "O4":
-                                    O4(option, section);
+                                    O4(option, dataspec);
                                     break;
                                 case "O5":
-                                    O5(option, section);
+                                    O5(option, dataspec);
                                     break;
                                 case "O6":
-                                    O6(option, section);
+                                    O6(option, dataspec);
                                     break;
                                 case "WF":
-                                    WF(option, section);
+                                    WF(option, dataspec);
                                     break;
                                 case "JG":
-                                    JG(option, section);
+                                    JG(option, dataspec);
                                     break;
                                 default:
                                     axjvLink.JVSkip();

@@ -13,25 +13,25 @@ namespace ConsoleApp
         static private void RC(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one course-record (RC) record from strBuff and appends one values tuple to
             // bulk_ins_record_master. The option picks the settings section: 1 uses CHIKUSEKI, 2
             // uses KONSHU, and anything else falls back to SETUP.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
             // Only the exact value "0" turns this record type off. Any other value lets the record
             // through.
-            if (GetValueString(iniRecordName, "RC", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "RC", ".\\minolix.ini") == "0")
             {
                 // A skipped file still counts toward downloadedFileno, so the ratio against
                 // nReadCount keeps moving. This path counts without comparing file names first.
@@ -232,22 +232,22 @@ namespace ConsoleApp
         static private void HC(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one slope-training (HC) record into bulk_ins_hanro_chokyo. It uses the same
             // option-to-section choice, skip rule and progress handling as RC.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(iniRecordName, "HC", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "HC", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
 
@@ -355,22 +355,22 @@ namespace ConsoleApp
         static private void HS(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one sale-price (HS) record into bulk_ins_kyosoba_torihiki_kakaku2. It uses the
             // same option, skip and progress handling as RC.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(iniRecordName, "HS", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "HS", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
 
@@ -478,22 +478,22 @@ namespace ConsoleApp
         static private void HY(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one name-meaning (HY) record into bulk_ins_bamei_imi_yurai. It uses the same
             // option, skip and progress handling as RC.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(iniRecordName, "HY", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "HY", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
 
@@ -573,28 +573,28 @@ namespace ConsoleApp
         static private void YS(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one schedule (YS) record into bulk_ins_kaisai_schedule. Unlike the other
             // readers, option 5 maps to the JIKEIRETSU section.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else if (option == 5)
             {
-                iniRecordName = "JIKEIRETSU";
+                section = "JIKEIRETSU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
             // With option 5 the setting is ignored and schedule records are always read, whatever
             // the JIKEIRETSU section holds.
-            if (GetValueString(iniRecordName, "YS", ".\\minolix.ini") == "0" && option != 5)
+            if (GetValueString(section, "YS", ".\\minolix.ini") == "0" && option != 5)
             {
                 downloadedFileno++;
 
@@ -735,22 +735,22 @@ namespace ConsoleApp
         static private void BT(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one bloodline (BT) record into bulk_ins_keito_joho2. It uses the same option,
             // skip and progress handling as RC.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(iniRecordName, "BT", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "BT", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
 
@@ -835,22 +835,22 @@ namespace ConsoleApp
         static private void CS(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one course-description (CS) record into bulk_ins_course_joho. It uses the same
             // option, skip and progress handling as RC.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(iniRecordName, "CS", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "CS", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
 
@@ -938,26 +938,26 @@ namespace ConsoleApp
         static private void DM(int option, string dataid)
         {
             //必要なデータか判別
-            string iniRecordName;
+            string section;
             // Reads one predicted-time (DM) record into bulk_ins_data_mining_time. Options 3 and 4
             // use SETUP, and every option outside 1 to 4 uses SOKUHO.
             if (option == 1)
             {
-                iniRecordName = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                iniRecordName = "KONSHU";
+                section = "KONSHU";
             }
             else if (option == 3 || option == 4)
             {
-                iniRecordName = "SETUP";
+                section = "SETUP";
             }
             else
             {
-                iniRecordName = "SOKUHO";
+                section = "SOKUHO";
             }
-            if (GetValueString(iniRecordName, "DM", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "DM", ".\\minolix.ini") == "0")
             {
                 // Outside options 1 to 4 a skip is not counted, so downloadedFileno changes only
                 // for options 1 to 4.

@@ -17,24 +17,24 @@ namespace ConsoleApp
         /// </summary>
         static void UM(int option, string dataid)
         {
-            String key;
+            String section;
             // Option 1 reads the CHIKUSEKI section and option 2 reads KONSHU. Every other value,
             // including 3 and 4, reads SETUP.
             if (option == 1)
             {
-                key = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                key = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                key = "SETUP";
+                section = "SETUP";
             }
             // Only the exact value "0" turns this record type off; any other returned value lets
             // the record through.
-            if (GetValueString(key, "UM", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "UM", ".\\minolix.ini") == "0")
             {
                 // A disabled record type still counts as a processed file, so downloadedFileno
                 // stays in step with nReadCount. JVSkip moves past the rest of the current file,
@@ -280,20 +280,20 @@ namespace ConsoleApp
         /// </summary>
         static void KS(int option, string dataid)
         {
-            String key;
+            String section;
             if (option == 1)
             {
-                key = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                key = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                key = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(key, "KS", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "KS", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
                 axjvLink.JVSkip();
@@ -551,20 +551,20 @@ namespace ConsoleApp
         /// </summary>
         static void CH(int option, string dataid)
         {
-            String key;
+            String section;
             if (option == 1)
             {
-                key = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                key = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                key = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(key, "CH", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "CH", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
                 axjvLink.JVSkip();
@@ -754,20 +754,20 @@ namespace ConsoleApp
         /// </summary>
         static void BR(int option, string dataid)
         {
-            String key;
+            String section;
             if (option == 1)
             {
-                key = "CHIKUSEKI";
+                section = "CHIKUSEKI";
             }
             else if (option == 2)
             {
-                key = "KONSHU";
+                section = "KONSHU";
             }
             else
             {
-                key = "SETUP";
+                section = "SETUP";
             }
-            if (GetValueString(key, "BR", ".\\minolix.ini") == "0")
+            if (GetValueString(section, "BR", ".\\minolix.ini") == "0")
             {
                 downloadedFileno++;
                 axjvLink.JVSkip();
