@@ -153,13 +153,13 @@ namespace ConsoleApp
                 val.Append(umaInfo.KeiroCD);
                 val.Append("',");
                 // Fourteen pedigree entries, two columns each (number and name), for 28 columns.
-                for (int num = 0; num <= 13; num++)
+                for (int i = 0; i <= 13; i++)
                 {
                     val.Append("'");
-                    val.Append(umaInfo.Ketto3Info[num].HansyokuNum);
+                    val.Append(umaInfo.Ketto3Info[i].HansyokuNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(umaInfo.Ketto3Info[num].Bamei.Replace("'", "''").TrimEnd());
+                    val.Append(umaInfo.Ketto3Info[i].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                 }
                 val.Append("'");
@@ -209,49 +209,49 @@ namespace ConsoleApp
                 val.Append("',");
                 // From here to RaceCount there are 166 columns: 6 and 6 counts, then 7×6, 12×6 and
                 // 6×6 count blocks, then 4 Kyakusitu values.
-                for (int num2 = 0; num2 <= 5; num2++)
+                for (int i = 0; i <= 5; i++)
                 {
                     val.Append("'");
-                    val.Append(umaInfo.ChakuSogo.ChakuKaisu[num2]);
+                    val.Append(umaInfo.ChakuSogo.ChakuKaisu[i]);
                     val.Append("',");
                 }
-                for (int num3 = 0; num3 <= 5; num3++)
+                for (int i = 0; i <= 5; i++)
                 {
                     val.Append("'");
-                    val.Append(umaInfo.ChakuChuo.ChakuKaisu[num3]);
+                    val.Append(umaInfo.ChakuChuo.ChakuKaisu[i]);
                     val.Append("',");
                 }
-                for (int num4 = 0; num4 <= 6; num4++)
+                for (int i = 0; i <= 6; i++)
                 {
-                    for (int num5 = 0; num5 <= 5; num5++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(umaInfo.ChakuKaisuBa[num4].ChakuKaisu[num5]);
+                        val.Append(umaInfo.ChakuKaisuBa[i].ChakuKaisu[j]);
                         val.Append("',");
                     }
                 }
-                for (int num6 = 0; num6 <= 11; num6++)
+                for (int i = 0; i <= 11; i++)
                 {
-                    for (int num7 = 0; num7 <= 5; num7++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(umaInfo.ChakuKaisuJyotai[num6].ChakuKaisu[num7]);
+                        val.Append(umaInfo.ChakuKaisuJyotai[i].ChakuKaisu[j]);
                         val.Append("',");
                     }
                 }
-                for (int num8 = 0; num8 <= 5; num8++)
+                for (int i = 0; i <= 5; i++)
                 {
-                    for (int num9 = 0; num9 <= 5; num9++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(umaInfo.ChakuKaisuKyori[num8].ChakuKaisu[num9]);
+                        val.Append(umaInfo.ChakuKaisuKyori[i].ChakuKaisu[j]);
                         val.Append("',");
                     }
                 }
-                for (int num10 = 0; num10 <= 3; num10++)
+                for (int i = 0; i <= 3; i++)
                 {
                     val.Append("'");
-                    val.Append(umaInfo.Kyakusitu[num10]);
+                    val.Append(umaInfo.Kyakusitu[i]);
                     val.Append("',");
                 }
                 val.Append("'");
@@ -393,138 +393,138 @@ namespace ConsoleApp
                 val.Append("',");
                 // Two entries of six columns each: race id, SyussoTosu, KettoNum, Bamei,
                 // KakuteiJyuni and IJyoCD.
-                for (int num = 0; num <= 1; num++)
+                for (int i = 0; i <= 1; i++)
                 {
                     val.Append("'");
                     // The six id parts are concatenated into a single column.
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.Year);
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.MonthDay);
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.JyoCD);
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.Kaiji);
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.Nichiji);
-                    val.Append(kishuInfo.HatuKiJyo[num].Hatukijyoid.RaceNum);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.Year);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.MonthDay);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.JyoCD);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.Kaiji);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.Nichiji);
+                    val.Append(kishuInfo.HatuKiJyo[i].Hatukijyoid.RaceNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuKiJyo[num].SyussoTosu);
+                    val.Append(kishuInfo.HatuKiJyo[i].SyussoTosu);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuKiJyo[num].KettoNum);
+                    val.Append(kishuInfo.HatuKiJyo[i].KettoNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuKiJyo[num].Bamei.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.HatuKiJyo[i].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuKiJyo[num].KakuteiJyuni);
+                    val.Append(kishuInfo.HatuKiJyo[i].KakuteiJyuni);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuKiJyo[num].IJyoCD);
+                    val.Append(kishuInfo.HatuKiJyo[i].IJyoCD);
                     val.Append("',");
                 }
                 // Two entries of four columns each; unlike HatuKiJyo, these have no KakuteiJyuni
                 // or IJyoCD column.
-                for (int num2 = 0; num2 <= 1; num2++)
+                for (int i = 0; i <= 1; i++)
                 {
                     val.Append("'");
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.Year);
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.MonthDay);
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.JyoCD);
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.Kaiji);
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.Nichiji);
-                    val.Append(kishuInfo.HatuSyori[num2].Hatukijyoid.RaceNum);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.Year);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.MonthDay);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.JyoCD);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.Kaiji);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.Nichiji);
+                    val.Append(kishuInfo.HatuSyori[i].Hatukijyoid.RaceNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuSyori[num2].SyussoTosu);
+                    val.Append(kishuInfo.HatuSyori[i].SyussoTosu);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuSyori[num2].KettoNum);
+                    val.Append(kishuInfo.HatuSyori[i].KettoNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HatuSyori[num2].Bamei.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.HatuSyori[i].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                 }
                 // Three entries of eight columns each.
-                for (int num3 = 0; num3 <= 2; num3++)
+                for (int i = 0; i <= 2; i++)
                 {
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.Year);
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.MonthDay);
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.JyoCD);
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.Kaiji);
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.Nichiji);
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SaikinJyusyoid.RaceNum);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.Year);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.MonthDay);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.JyoCD);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.Kaiji);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.Nichiji);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SaikinJyusyoid.RaceNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].Hondai.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.SaikinJyusyo[i].Hondai.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].Ryakusyo10.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.SaikinJyusyo[i].Ryakusyo10.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].Ryakusyo6.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.SaikinJyusyo[i].Ryakusyo6.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].Ryakusyo3.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.SaikinJyusyo[i].Ryakusyo3.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].GradeCD);
+                    val.Append(kishuInfo.SaikinJyusyo[i].GradeCD);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].SyussoTosu);
+                    val.Append(kishuInfo.SaikinJyusyo[i].SyussoTosu);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].KettoNum);
+                    val.Append(kishuInfo.SaikinJyusyo[i].KettoNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.SaikinJyusyo[num3].Bamei.Replace("'", "''").TrimEnd());
+                    val.Append(kishuInfo.SaikinJyusyo[i].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                 }
                 // Three yearly blocks of 173 columns each: the year, four prize amounts, 6 plus 6
                 // counts, then 20×6 and 6×6 count blocks.
-                for (int num4 = 0; num4 <= 2; num4++)
+                for (int i = 0; i <= 2; i++)
                 {
                     val.Append("'");
-                    val.Append(kishuInfo.HonZenRuikei[num4].SetYear);
+                    val.Append(kishuInfo.HonZenRuikei[i].SetYear);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HonZenRuikei[num4].HonSyokinHeichi);
+                    val.Append(kishuInfo.HonZenRuikei[i].HonSyokinHeichi);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HonZenRuikei[num4].HonSyokinSyogai);
+                    val.Append(kishuInfo.HonZenRuikei[i].HonSyokinSyogai);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HonZenRuikei[num4].FukaSyokinHeichi);
+                    val.Append(kishuInfo.HonZenRuikei[i].FukaSyokinHeichi);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(kishuInfo.HonZenRuikei[num4].FukaSyokinSyogai);
+                    val.Append(kishuInfo.HonZenRuikei[i].FukaSyokinSyogai);
                     val.Append("',");
                     // All six Heichi counts are written before the six Syogai counts, as in CH.
-                    for (int num5 = 0; num5 <= 5; num5++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(kishuInfo.HonZenRuikei[num4].ChakuKaisuHeichi.ChakuKaisu[num5]);
+                        val.Append(kishuInfo.HonZenRuikei[i].ChakuKaisuHeichi.ChakuKaisu[j]);
                         val.Append("',");
                     }
-                    for (int num6 = 0; num6 <= 5; num6++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(kishuInfo.HonZenRuikei[num4].ChakuKaisuSyogai.ChakuKaisu[num6]);
+                        val.Append(kishuInfo.HonZenRuikei[i].ChakuKaisuSyogai.ChakuKaisu[j]);
                         val.Append("',");
                     }
-                    for (int num7 = 0; num7 <= 19; num7++)
+                    for (int j = 0; j <= 19; j++)
                     {
-                        for (int num8 = 0; num8 <= 5; num8++)
+                        for (int k = 0; k <= 5; k++)
                         {
                             val.Append("'");
-                            val.Append(kishuInfo.HonZenRuikei[num4].ChakuKaisuJyo[num7].ChakuKaisu[num8]);
+                            val.Append(kishuInfo.HonZenRuikei[i].ChakuKaisuJyo[j].ChakuKaisu[k]);
                             val.Append("',");
                         }
                     }
-                    for (int num9 = 0; num9 <= 5; num9++)
+                    for (int j = 0; j <= 5; j++)
                     {
-                        for (int num10 = 0; num10 <= 5; num10++)
+                        for (int k = 0; k <= 5; k++)
                         {
                             val.Append("'");
-                            val.Append(kishuInfo.HonZenRuikei[num4].ChakuKaisuKyori[num9].ChakuKaisu[num10]);
+                            val.Append(kishuInfo.HonZenRuikei[i].ChakuKaisuKyori[j].ChakuKaisu[k]);
                             val.Append("',");
                         }
                     }
@@ -650,86 +650,86 @@ namespace ConsoleApp
                 val.Append("'");
                 val.Append(chokyoshiInfo.Syotai.Replace("'", "''"));
                 val.Append("',");
-                for (int num = 0; num <= 2; num++)
+                for (int i = 0; i <= 2; i++)
                 {
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.Year);
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.MonthDay);
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.JyoCD);
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.Kaiji);
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.Nichiji);
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SaikinJyusyoid.RaceNum);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.Year);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.MonthDay);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.JyoCD);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.Kaiji);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.Nichiji);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SaikinJyusyoid.RaceNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].Hondai.Replace("'", "''").TrimEnd());
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].Hondai.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].Ryakusyo10.Replace("'", "''").TrimEnd());
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].Ryakusyo10.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].Ryakusyo6.Replace("'", "''").TrimEnd());
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].Ryakusyo6.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].Ryakusyo3.Replace("'", "''").TrimEnd());
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].Ryakusyo3.Replace("'", "''").TrimEnd());
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].GradeCD);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].GradeCD);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].SyussoTosu);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].SyussoTosu);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].KettoNum);
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].KettoNum);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.SaikinJyusyo[num].Bamei.Replace("'", "''").TrimEnd());
+                    val.Append(chokyoshiInfo.SaikinJyusyo[i].Bamei.Replace("'", "''").TrimEnd());
                     val.Append("',");
                 }
                 // Same block size and count order as KS, 173 columns per year.
-                for (int num2 = 0; num2 <= 2; num2++)
+                for (int i = 0; i <= 2; i++)
                 {
                     val.Append("'");
-                    val.Append(chokyoshiInfo.HonZenRuikei[num2].SetYear);
+                    val.Append(chokyoshiInfo.HonZenRuikei[i].SetYear);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.HonZenRuikei[num2].HonSyokinHeichi);
+                    val.Append(chokyoshiInfo.HonZenRuikei[i].HonSyokinHeichi);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.HonZenRuikei[num2].HonSyokinSyogai);
+                    val.Append(chokyoshiInfo.HonZenRuikei[i].HonSyokinSyogai);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.HonZenRuikei[num2].FukaSyokinHeichi);
+                    val.Append(chokyoshiInfo.HonZenRuikei[i].FukaSyokinHeichi);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(chokyoshiInfo.HonZenRuikei[num2].FukaSyokinSyogai);
+                    val.Append(chokyoshiInfo.HonZenRuikei[i].FukaSyokinSyogai);
                     val.Append("',");
-                    for (int num3 = 0; num3 <= 5; num3++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuHeichi.ChakuKaisu[num3]);
+                        val.Append(chokyoshiInfo.HonZenRuikei[i].ChakuKaisuHeichi.ChakuKaisu[j]);
                         val.Append("',");
                     }
-                    for (int num3 = 0; num3 <= 5; num3++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuSyogai.ChakuKaisu[num3]);
+                        val.Append(chokyoshiInfo.HonZenRuikei[i].ChakuKaisuSyogai.ChakuKaisu[j]);
                         val.Append("',");
                     }
-                    for (int num4 = 0; num4 <= 19; num4++)
+                    for (int j = 0; j <= 19; j++)
                     {
-                        for (int num5 = 0; num5 <= 5; num5++)
+                        for (int k = 0; k <= 5; k++)
                         {
                             val.Append("'");
-                            val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuJyo[num4].ChakuKaisu[num5]);
+                            val.Append(chokyoshiInfo.HonZenRuikei[i].ChakuKaisuJyo[j].ChakuKaisu[k]);
                             val.Append("',");
                         }
                     }
-                    for (int num6 = 0; num6 <= 5; num6++)
+                    for (int j = 0; j <= 5; j++)
                     {
-                        for (int num7 = 0; num7 <= 5; num7++)
+                        for (int k = 0; k <= 5; k++)
                         {
                             val.Append("'");
-                            val.Append(chokyoshiInfo.HonZenRuikei[num2].ChakuKaisuKyori[num6].ChakuKaisu[num7]);
+                            val.Append(chokyoshiInfo.HonZenRuikei[i].ChakuKaisuKyori[j].ChakuKaisu[k]);
                             val.Append("',");
                         }
                     }
@@ -831,21 +831,21 @@ namespace ConsoleApp
                 val.Append("',");
                 // Two yearly blocks of nine columns each: the year, two prize values and six
                 // counts.
-                for (int num = 0; num <= 1; num++)
+                for (int i = 0; i <= 1; i++)
                 {
                     val.Append("'");
-                    val.Append(seisanInfo.HonRuikei[num].SetYear);
+                    val.Append(seisanInfo.HonRuikei[i].SetYear);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(seisanInfo.HonRuikei[num].HonSyokinTotal);
+                    val.Append(seisanInfo.HonRuikei[i].HonSyokinTotal);
                     val.Append("',");
                     val.Append("'");
-                    val.Append(seisanInfo.HonRuikei[num].FukaSyokin);
+                    val.Append(seisanInfo.HonRuikei[i].FukaSyokin);
                     val.Append("',");
-                    for (int num2 = 0; num2 <= 5; num2++)
+                    for (int j = 0; j <= 5; j++)
                     {
                         val.Append("'");
-                        val.Append(seisanInfo.HonRuikei[num].ChakuKaisu[num2]);
+                        val.Append(seisanInfo.HonRuikei[i].ChakuKaisu[j]);
                         val.Append("',");
                     }
                 }
