@@ -45,7 +45,7 @@ namespace ConsoleApp
                 downloadedFileno++;
                 // For example, 25 of 40 files gives 62.5, a bar of 6 dashes, and "62.5%" on the
                 // console.
-                progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                progress_percent = (float)downloadedFileno / nReadCount * 100;
                 progress_bar = new string('-', (int)(progress_percent / 10));
                 System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + nReadCount.ToString() + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString() + "%");
                 if (option == 3 || option == 4)
@@ -143,7 +143,7 @@ namespace ConsoleApp
             if (strFileName != prev_strFileName)
             {
                 downloadedFileno++;
-                progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                progress_percent = (float)downloadedFileno / nReadCount * 100;
                 progress_bar = new string('-', (int)(progress_percent / 10));
                 System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + nReadCount.ToString() + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString() + "%");
                 if (option == 3 || option == 4)
@@ -225,7 +225,7 @@ namespace ConsoleApp
             if (strFileName != prev_strFileName)
             {
                 downloadedFileno++;
-                progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                progress_percent = (float)downloadedFileno / nReadCount * 100;
                 progress_bar = new string('-', (int)(progress_percent / 10));
                 System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + nReadCount.ToString() + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString() + "%");
                 if (option == 3 || option == 4)

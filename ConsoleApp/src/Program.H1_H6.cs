@@ -51,7 +51,7 @@ namespace ConsoleApp
 
                     //進捗表示の文字列を生成する
                     progress_percent =
-                        ((float)downloadedFileno / (float)nReadCount) * 100;
+                        ((float)downloadedFileno / nReadCount) * 100;
 
                     progress_bar = new String('-', (int)(progress_percent / 10));
 
@@ -65,11 +65,11 @@ namespace ConsoleApp
                     //次回の"FROMTIME"を準備
                     //"毎日"ICHを想定しているので、'ICHから当日の00:00:00'を指定
                     if (option == 3 || option == 4)
-                        SetValue("FROMTIME", dataid.ToString(),
+                        SetValue("FROMTIME", dataid,
                             strFileName.Substring(4, 8) + "000000",
                             ".\\minolix.ini");
                     else
-                        SetValue("FROMTIME", dataid.ToString(),
+                        SetValue("FROMTIME", dataid,
                             axjvLink.m_CurrentFileTimeStamp,
                             ".\\minolix.ini");
                 }
@@ -731,7 +731,7 @@ namespace ConsoleApp
 
                     //進捗表示の文字列を生成する
                     progress_percent =
-                        ((float)downloadedFileno / (float)nReadCount) * 100;
+                        ((float)downloadedFileno / nReadCount) * 100;
 
                     progress_bar = new String('-', (int)(progress_percent / 10));
 
@@ -744,11 +744,11 @@ namespace ConsoleApp
                     //次回の"FROMTIME"を準備
                     //"毎日"ICHを想定しているので、'ICHから当日の00:00:00'を指定
                     if (option == 3 || option == 4)
-                        SetValue("FROMTIME", dataid.ToString(),
+                        SetValue("FROMTIME", dataid,
                             strFileName.Substring(4, 8) + "000000",
                             ".\\minolix.ini");
                     else
-                        SetValue("FROMTIME", dataid.ToString(),
+                        SetValue("FROMTIME", dataid,
                             axjvLink.m_CurrentFileTimeStamp,
                             ".\\minolix.ini");
 

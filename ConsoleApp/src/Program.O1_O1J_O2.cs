@@ -48,7 +48,7 @@ namespace ConsoleApp
                     // The float casts prevent integer division, which would show 0% until the last
                     // file. For example, with 3 of 8 files done, 3/8*100 is 37.5, the bar gets
                     // (int)37.5/10 = 3 dashes, and the line shows 37.5%.
-                    progress_percent = ((float)downloadedFileno / (float)nReadCount) * 100.0f;
+                    progress_percent = ((float)downloadedFileno / nReadCount) * 100.0f;
                     progress_bar = new string('-',(int)(progress_percent)/10);
                     Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| "  + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent,1,MidpointRounding.AwayFromZero) + "%");
                     // Setup runs (options 3 and 4) take the resume point from the file name, while
@@ -810,7 +810,7 @@ namespace ConsoleApp
                 if (option == 1 || option == 2 || option == 3 || option == 4)
                 {
                     downloadedFileno++;
-                    progress_percent = ((float)downloadedFileno / (float)nReadCount) * 100.0f;
+                    progress_percent = ((float)downloadedFileno / nReadCount) * 100.0f;
                     progress_bar = new string('-', (int)(progress_percent) / 10);
                     Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1,MidpointRounding.AwayFromZero) + "%");
                     if (option == 3 || option == 4)

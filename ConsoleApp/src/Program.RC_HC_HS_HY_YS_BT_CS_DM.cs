@@ -53,7 +53,7 @@ namespace ConsoleApp
                 // nReadCount has to be above zero for a usable ratio. For example, file 37 of 120
                 // gives 30.83 percent, a bar of three dashes and "30.8%" in the printed line.
                 // Midpoints round away from zero, so 12.25 shows as 12.3, not 12.2.
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 // The bar gets one dash per full ten percent, so it stays empty below 10 and holds
                 // ten dashes at 100.
                 progress_bar = new string('-', (int)(progress_percent / 10));
@@ -260,7 +260,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -383,7 +383,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -506,7 +506,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -609,7 +609,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -763,7 +763,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -863,7 +863,7 @@ namespace ConsoleApp
             {
                 //進捗度算出
                 downloadedFileno += 1;
-                progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                 progress_bar = new string('-', (int)(progress_percent / 10));
 
                 //画面に表示
@@ -980,7 +980,7 @@ namespace ConsoleApp
                 {
                     //進捗度算出
                     downloadedFileno += 1;
-                    progress_percent = (float)((float)downloadedFileno / (float)nReadCount * 100.0);
+                    progress_percent = (float)((float)downloadedFileno / nReadCount * 100.0);
                     progress_bar = new string('-', (int)(progress_percent / 10));
 
                     //画面に表示

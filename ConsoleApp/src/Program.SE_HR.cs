@@ -54,7 +54,7 @@ namespace ConsoleApp
                         downloadedFileno++;
                         // Worked example: file 25 of 40 gives 62.5%, a bar of 6 dashes, and prints
                         // "25/40=62.5%".
-                        progress_percent = ((float)downloadedFileno / (float)nReadCount) * 100;
+                        progress_percent = ((float)downloadedFileno / nReadCount) * 100;
                         progress_bar = new string('-', (int)(progress_percent / 10));
                         Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 
@@ -240,7 +240,7 @@ namespace ConsoleApp
                         // Runs only when the file name changes, so the counter and percentage move
                         // once per file, not once per record.
                         downloadedFileno++;
-                        progress_percent = ((float)downloadedFileno / (float)nReadCount) * 100;
+                        progress_percent = ((float)downloadedFileno / nReadCount) * 100;
                         progress_bar = new string('-', (int)(progress_percent / 10));
                         Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 

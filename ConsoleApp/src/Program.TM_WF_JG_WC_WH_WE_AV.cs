@@ -56,7 +56,7 @@ namespace ConsoleApp
                     downloadedFileno += 1;
                     // Example: 3 of 12 files gives 25, a bar of (int)(25 / 10) = 2 dashes, and
                     // "3/12=25%". One file of three gives 33.333..., shown as 33.3.
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100;
                     progress_bar = new String('-', (int)(progress_percent / 10));
                     Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 
@@ -211,7 +211,7 @@ namespace ConsoleApp
                 if (option == 1 || option == 2 || option == 3 || option == 4)
                 {
                     downloadedFileno += 1;
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100;
                     progress_bar = new String('-', (int)(progress_percent / 10));
                     Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 
@@ -458,7 +458,7 @@ namespace ConsoleApp
             if (strFileName != prev_strFileName)
             {
                 downloadedFileno += 1;
-                progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                progress_percent = (float)downloadedFileno / nReadCount * 100;
                 progress_bar = new String('-', (int)(progress_percent / 10));
                 Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 
@@ -586,7 +586,7 @@ namespace ConsoleApp
             if (strFileName != prev_strFileName)
             {
                 downloadedFileno += 1;
-                progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                progress_percent = (float)downloadedFileno / nReadCount * 100;
                 progress_bar = new String('-', (int)(progress_percent / 10));
                 Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
 

@@ -55,11 +55,11 @@ namespace ConsoleApp
                     // nReadCount must be positive, because a zero makes the percentage infinite or
                     // NaN and the bar length has no meaning. If downloadedFileno runs past
                     // nReadCount, the bar grows beyond ten dashes.
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100f;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100f;
                     progress_bar = new string('-', (int)(progress_percent / 10f));
                     // The rounded percent is printed with the current culture's number format, so
                     // the decimal separator depends on the machine's settings.
-                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + (nReadCount.ToString() + ("=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString())) + "%");
+                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
                     if (option == 3 || option == 4)
                     {
                         // For options 3 and 4 the resume point comes from the file name: the eight
@@ -303,9 +303,9 @@ namespace ConsoleApp
                 if (strFileName != prev_strFileName)
                 {
                     downloadedFileno++;
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100f;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100f;
                     progress_bar = new string('-', (int)(progress_percent / 10f));
-                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + (nReadCount.ToString() + ("=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString())) + "%");
+                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
                     if (option == 3 || option == 4)
                     {
                         SetValue("FROMTIME", dataid, strFileName.Substring(4, 8) + "000000", ".\\minolix.ini");
@@ -574,9 +574,9 @@ namespace ConsoleApp
                 if (strFileName != prev_strFileName)
                 {
                     downloadedFileno++;
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100f;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100f;
                     progress_bar = new string('-', (int)(progress_percent / 10f));
-                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + (nReadCount.ToString() + ("=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString())) + "%");
+                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
                     if (option == 3 || option == 4)
                     {
                         SetValue("FROMTIME", dataid, strFileName.Substring(4, 8) + "000000", ".\\minolix.ini");
@@ -777,9 +777,9 @@ namespace ConsoleApp
                 if (strFileName != prev_strFileName)
                 {
                     downloadedFileno++;
-                    progress_percent = (float)downloadedFileno / (float)nReadCount * 100f;
+                    progress_percent = (float)downloadedFileno / nReadCount * 100f;
                     progress_bar = new string('-', (int)(progress_percent / 10f));
-                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno.ToString() + "/" + (nReadCount.ToString() + ("=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero).ToString())) + "%");
+                    System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero) + "%");
                     if (option == 3 || option == 4)
                     {
                         SetValue("FROMTIME", dataid, strFileName.Substring(4, 8) + "000000", ".\\minolix.ini");

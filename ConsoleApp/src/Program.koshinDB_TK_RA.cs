@@ -119,7 +119,7 @@ namespace ConsoleApp
                         downloadedFileno++;
                         // Example: 3 of 12 files gives 25%, a bar of 2 dashes ("--") and a printed
                         // 25. Each dash stands for a full 10%.
-                        progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                        progress_percent = (float)downloadedFileno / nReadCount * 100;
                         progress_bar = new string('-', (int)(progress_percent / 10));
                         System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + (Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero)) + "%");
                         if (option == 3 || option == 4)
@@ -426,7 +426,7 @@ namespace ConsoleApp
                     if (option == 1 || option == 2 || option == 3 || option == 4)
                     {
                         downloadedFileno++;
-                        progress_percent = (float)downloadedFileno / (float)nReadCount * 100;
+                        progress_percent = (float)downloadedFileno / nReadCount * 100;
                         progress_bar = new string('-', (int)(progress_percent / 10));
                         System.Console.WriteLine(dataid + ":" + strFileName + " |" + progress_bar + "| " + downloadedFileno + "/" + nReadCount + "=" + (Math.Round(progress_percent, 1, MidpointRounding.AwayFromZero)) + "%");
                         if (option == 3 || option == 4)
