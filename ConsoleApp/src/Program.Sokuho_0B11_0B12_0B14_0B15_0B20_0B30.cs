@@ -27,20 +27,20 @@ namespace ConsoleApp
                 Console.WriteLine(data_spec + ":スキップ");
                 return;
             }
-            int start_times, end_times;
+            int jyo_cd, race_num;
 
             bool new_data_flg = false;
 
-            // start_times runs 01 to 10 and end_times runs 01 to 12, so there are 10 × 12 = 120
-            // keys per day. Both are written as two digits: start 3 and end 11 add "03" and "11"
-            // to the 8-digit date, giving a 12-character key.
-            for (start_times = 1; start_times < 11; start_times++)
+            // jyo_cd runs 01 to 10 and race_num runs 01 to 12, so there are 10 × 12 = 120 keys
+            // per day. Both are written as two digits: jyo_cd 3 and race_num 11 add "03" and
+            // "11" to the 8-digit date, giving a 12-character key.
+            for (jyo_cd = 1; jyo_cd < 11; jyo_cd++)
             {
-                for (end_times = 1; end_times < 13; end_times++)
+                for (race_num = 1; race_num < 13; race_num++)
                 {
                     // DateTime.Now is read again on every call. A run that crosses midnight
                     // switches to the next day's date partway through the grid.
-                    retValue_JVOpen = axjvLink.JVRTOpen(data_spec, DateTime.Now.ToString("yyyyMMdd") + start_times.ToString("00") + end_times.ToString("00"));
+                    retValue_JVOpen = axjvLink.JVRTOpen(data_spec, DateTime.Now.ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
                     switch (retValue_JVOpen)
                     {
                         // Maintenance ends the whole process with exit code 0, the same code as a
@@ -210,19 +210,19 @@ namespace ConsoleApp
                 return;
             }
 
-            int start_times, end_times;
+            int jyo_cd, race_num;
 
             bool new_data_flg = false;
 
-            // 10 × 12 = 120 keys of the form yyyyMMdd plus two-digit start and end numbers.
-            for (start_times = 1; start_times < 11; start_times++)
+            // 10 × 12 = 120 keys of the form yyyyMMdd plus two-digit jyo_cd and race_num.
+            for (jyo_cd = 1; jyo_cd < 11; jyo_cd++)
             {
-                for (end_times = 1; end_times < 13; end_times++)
+                for (race_num = 1; race_num < 13; race_num++)
                 {
 
                     // The date is read per call, so a run across midnight moves to the next day's
                     // keys.
-                    retValue_JVOpen = axjvLink.JVRTOpen(data_spec, DateTime.Now.ToString("yyyyMMdd") + start_times.ToString("00") + end_times.ToString("00"));
+                    retValue_JVOpen = axjvLink.JVRTOpen(data_spec, DateTime.Now.ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
                     switch (retValue_JVOpen)
                     {
                         // Ends the process with code 0. No later key or pass runs.
@@ -381,21 +381,21 @@ namespace ConsoleApp
             }
 
 
-            int datetime;
-            int start_times, end_times;
+            int plus_date;
+            int jyo_cd, race_num;
 
             bool new_data_flg = false;
 
-            // datetime 0, 1 and 2 stand for today, tomorrow and the day after.
-            for (datetime = 0; datetime < 3; datetime++)
+            // plus_date 0, 1 and 2 stand for today, tomorrow and the day after.
+            for (plus_date = 0; plus_date < 3; plus_date++)
             {
-                for (start_times = 1; start_times < 11; start_times++)
+                for (jyo_cd = 1; jyo_cd < 11; jyo_cd++)
                 {
-                    for (end_times = 1; end_times < 13; end_times++)
+                    for (race_num = 1; race_num < 13; race_num++)
                     {
                         // AddDays deals with month and year rollover. Adding 2 to the last day of
                         // a month gives the 2nd of the next month.
-                        retValue_JVOpen = axjvLink.JVRTOpen(data_spec, (DateTime.Now.AddDays(datetime)).ToString("yyyyMMdd") + start_times.ToString("00") + end_times.ToString("00"));
+                        retValue_JVOpen = axjvLink.JVRTOpen(data_spec, (DateTime.Now.AddDays(plus_date)).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
                         switch (retValue_JVOpen)
                         {
                             // Maintenance ends the whole process with exit code 0, partway through
@@ -614,21 +614,21 @@ namespace ConsoleApp
                 return;
             }
 
-            int datetime;
-            int start_times, end_times;
+            int plus_date;
+            int jyo_cd, race_num;
 
             bool new_data_flg = false;
 
             // Days 0 to 2 from today, each with the full 10 × 12 key grid.
-            for (datetime = 0; datetime < 3; datetime++)
+            for (plus_date = 0; plus_date < 3; plus_date++)
             {
-                for (start_times = 1; start_times < 11; start_times++)
+                for (jyo_cd = 1; jyo_cd < 11; jyo_cd++)
                 {
-                    for (end_times = 1; end_times < 13; end_times++)
+                    for (race_num = 1; race_num < 13; race_num++)
                     {
                         // Builds a key such as the date two days ahead followed by "01" and "12".
                         // DateTime.Now is read per call.
-                        retValue_JVOpen = axjvLink.JVRTOpen(data_spec, (DateTime.Now.AddDays(datetime)).ToString("yyyyMMdd") + start_times.ToString("00") + end_times.ToString("00"));
+                        retValue_JVOpen = axjvLink.JVRTOpen(data_spec, (DateTime.Now.AddDays(plus_date)).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
                         switch (retValue_JVOpen)
                         {
                             // Ends the process with code 0. No further keys or passes run.

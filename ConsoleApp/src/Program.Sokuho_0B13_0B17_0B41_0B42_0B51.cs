@@ -28,7 +28,7 @@ namespace ConsoleApp
         {
 
             const string dataspec = "0B13";
-            int nFromTime = 0;
+            int data_option = 0;
 
             // The relative path resolves against the current working directory, not the
             // executable's folder.
@@ -135,16 +135,13 @@ namespace ConsoleApp
                                             Console.WriteLine(dataspec+":"+strFileName);
                                         }
 
-                                        string data_spec;
-
                                         // The first two characters of the record give its type.
                                         // Only DM is parsed, and every other type is passed over
                                         // with JVSkip. strBuff needs at least two characters here.
-                                        data_spec = strBuff.Substring(0, 2);
-                                        switch (data_spec)
+                                        switch (strBuff.Substring(0, 2))
                                         {
                                             case "DM":
-                                                DM(nFromTime, dataspec);
+                                                DM(data_option, dataspec);
                                                 break;
                                             default:
                                                 axjvLink.JVSkip();
@@ -182,7 +179,7 @@ namespace ConsoleApp
         {
 
             const string dataspec = "0B17";
-            int nFromTime = 0;
+            int data_option = 0;
 
             string iniPath = ".\\minolix.ini"; 
             const string section = "SOKUHO";    
@@ -272,15 +269,12 @@ namespace ConsoleApp
                                             Console.WriteLine(dataspec+":"+strFileName);
                                         }
                                         
-                                        string data_spec;
-
                                         // Only TM records are parsed, and any other type is
                                         // skipped.
-                                        data_spec = strBuff.Substring(0, 2);
-                                        switch (data_spec)
+                                        switch (strBuff.Substring(0, 2))
                                         {
                                             case "TM":
-                                                TM(nFromTime, dataspec);
+                                                TM(data_option, dataspec);
                                                 break;
                                             default:
                                                 axjvLink.JVSkip();
@@ -315,7 +309,7 @@ namespace ConsoleApp
         static void Sokuho_0B51()
         {
             const string dataspec = "0B51";
-            int nFromTime = 0;
+            int data_option = 0;
 
             string iniPath = ".\\minolix.ini"; 
             const string section = "SOKUHO"; 
@@ -412,15 +406,12 @@ namespace ConsoleApp
                                             Console.WriteLine(dataspec+":"+strFileName);
                                         }
                                         
-                                        string data_spec;
-
                                         // Only WF records are parsed, and any other type is
                                         // skipped.
-                                        data_spec = strBuff.Substring(0, 2);
-                                        switch (data_spec)
+                                        switch (strBuff.Substring(0, 2))
                                         {
                                             case "WF":
-                                                WF(nFromTime, dataspec);
+                                                WF(data_option, dataspec);
                                                 break;
                                             default:
                                                 axjvLink.JVSkip();
@@ -456,9 +447,9 @@ namespace ConsoleApp
         static void Sokuho_0B41()
         {
             const string dataspec = "0B41";
-            // nFromTime is 5 during the stored-position pass and set to 0 before the pass over the
-            // following two days. O1J receives whichever value is current.
-            int nFromTime = 5;
+            // data_option is 5 during the stored-position pass and set to 0 before the pass over
+            // the following two days. O1J receives whichever value is current.
+            int data_option = 5;
 
             string iniPath = ".\\minolix.ini"; 
             const string section = "JIKEIRETSU"; 
@@ -490,19 +481,19 @@ namespace ConsoleApp
                 // The date is rebuilt as yyyy/MM/dd for DateTime.Parse, which parses using the
                 // current culture.
                 var from_date = DateTime.Parse(Ft.J0B41.Substring(0, 4)+"/"+ Ft.J0B41.Substring(4, 2) + "/"+ Ft.J0B41.Substring(6, 2));
-                // Characters at offsets 8 and 10 seed imonth and iday. A value ending in 0307
+                // Characters at offsets 8 and 10 seed jyo_cd and race_num. A value ending in 0307
                 // gives 3 and 7.
-                var start_month = int.Parse(Ft.J0B41.Substring(8, 2));
-                var start_day = int.Parse(Ft.J0B41.Substring(10, 2));
+                var start_jyo_cd = int.Parse(Ft.J0B41.Substring(8, 2));
+                var start_race_num = int.Parse(Ft.J0B41.Substring(10, 2));
 
                 var plus_date = 0;
 
-                int imonth, iday;
+                int jyo_cd, race_num;
 
                 bool flg_exist_data = false;
 
-                imonth = start_month;
-                iday = start_day;
+                jyo_cd = start_jyo_cd;
+                race_num = start_race_num;
 
                 // This walks day by day from the stored date up to today. Dates are compared as
                 // yyyyMMdd integers, which sort in calendar order because the width is fixed.
@@ -561,19 +552,19 @@ namespace ConsoleApp
                     }
 
                     // These loops have no initialiser, so on the first processed day they resume
-                    // from start_month and start_day, and the resets below make every later day
-                    // start from 1. For example, a stored value ending in 0307 opens the keys
+                    // from start_jyo_cd and start_race_num, and the resets below make every later
+                    // day start from 1. For example, a stored value ending in 0307 opens the keys
                     // ending 0307 to 0312, then 0401 to 0412, and so on up to 1012. That is 6 + 7
                     // × 12 = 90 opens on that day, and 10 × 12 = 120 opens on each later day. A
                     // start value above 10 or 12 skips the rest of that row or day.
-                    for (; imonth <= 10; ++imonth)
+                    for (; jyo_cd <= 10; ++jyo_cd)
                     {
-                        for (; iday <= 12; ++iday)
+                        for (; race_num <= 12; ++race_num)
                         {
-                            // The key is the day's yyyyMMdd followed by imonth and iday as two
+                            // The key is the day's yyyyMMdd followed by jyo_cd and race_num as two
                             // digits each, twelve characters in all. This is the same layout as
                             // the stored FROMTIME value.
-                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, from_date.AddDays(plus_date).ToString("yyyyMMdd") + imonth.ToString("00") + iday.ToString("00"));
+                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, from_date.AddDays(plus_date).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
 
                             switch (retValue_JVOpen)
                             {
@@ -664,16 +655,13 @@ namespace ConsoleApp
                                                 // names.
                                                 flg_exist_data = true;
 
-                                                string data_spec;
-
                                                 // The first two characters of the record give its
                                                 // type. Only O1 is parsed, and anything else is
                                                 // passed over with JVSkip.
-                                                data_spec = strBuff.Substring(0, 2);
-                                                switch (data_spec)
+                                                switch (strBuff.Substring(0, 2))
                                                 {
                                                     case "O1":
-                                                        O1J(nFromTime, dataspec);
+                                                        O1J(data_option, dataspec);
                                                         break;
                                                     default:
                                                         axjvLink.JVSkip();
@@ -694,30 +682,30 @@ namespace ConsoleApp
                                     break;
                             }
                         }
-                        // iday is reset only after the inner loop finishes, so start_day applies
-                        // just to the first imonth row of the first day.
-                        iday = 1;
+                        // race_num is reset only after the inner loop finishes, so start_race_num
+                        // applies just to the first jyo_cd row of the first day.
+                        race_num = 1;
                     }
-                    // From the second processed day on, imonth starts again at 1, and plus_date
+                    // From the second processed day on, jyo_cd starts again at 1, and plus_date
                     // moves to the next calendar day.
-                    imonth = 1;
+                    jyo_cd = 1;
                     plus_date++;
                 }
                 
-                // The days after today are always read in full from 01 01 with nFromTime 0,
+                // The days after today are always read in full from 01 01 with data_option 0,
                 // whatever the stored position. They are not checked against KAISAIBI.
-                nFromTime = 0;
+                data_option = 0;
                 // Here plus_date counts from DateTime.Now, not from from_date: 1 and 2 are
                 // tomorrow and the day after. Today is covered only by the loop above.
                 for (plus_date = 1; plus_date < 3; ++plus_date)
                 {
-                    for (imonth = 1; imonth < 11; ++imonth)
+                    for (jyo_cd = 1; jyo_cd < 11; ++jyo_cd)
                     {
-                        for (iday = 1; iday < 13; ++iday)
+                        for (race_num = 1; race_num < 13; ++race_num)
                         {
                             // The key is tomorrow's or the next day's yyyyMMdd followed by the two
                             // counters as two digits.
-                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, DateTime.Now.AddDays(plus_date).ToString("yyyyMMdd") + imonth.ToString("00") + iday.ToString("00"));
+                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, DateTime.Now.AddDays(plus_date).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
 
                             switch (retValue_JVOpen)
                             {
@@ -804,13 +792,10 @@ namespace ConsoleApp
                                                 // message.
                                                 flg_exist_data = true;
 
-                                                string data_spec;
-
-                                                data_spec = strBuff.Substring(0, 2);
-                                                switch (data_spec)
+                                                switch (strBuff.Substring(0, 2))
                                                 {
                                                     case "O1":
-                                                        O1J(nFromTime, dataspec);
+                                                        O1J(data_option, dataspec);
                                                         break;
                                                     default:
                                                         axjvLink.JVSkip();
@@ -846,8 +831,8 @@ namespace ConsoleApp
         static void Sokuho_0B42()
         {
             const string dataspec = "0B42";
-            // nFromTime is 5 for the stored-position pass and 0 for the following two days.
-            int nFromTime = 5;
+            // data_option is 5 for the stored-position pass and 0 for the following two days.
+            int data_option = 5;
           
             string iniPath = ".\\minolix.ini"; 
             const string section = "JIKEIRETSU"; 
@@ -874,19 +859,19 @@ namespace ConsoleApp
                 }
 
                 // This uses the same layout as 0B41: yyyyMMdd, then two two-digit counters seeding
-                // imonth and iday.
+                // jyo_cd and race_num.
                 var from_date = DateTime.Parse(Ft.J0B42.Substring(0, 4) + "/" + Ft.J0B42.Substring(4, 2) + "/" + Ft.J0B42.Substring(6, 2));
-                var start_month = int.Parse(Ft.J0B42.Substring(8, 2));
-                var start_day = int.Parse(Ft.J0B42.Substring(10, 2));
+                var start_jyo_cd = int.Parse(Ft.J0B42.Substring(8, 2));
+                var start_race_num = int.Parse(Ft.J0B42.Substring(10, 2));
 
                 var plus_date = 0;
 
-                int imonth, iday;
+                int jyo_cd, race_num;
           
                 bool flg_exist_data = false;
 
-                imonth = start_month;
-                iday = start_day;
+                jyo_cd = start_jyo_cd;
+                race_num = start_race_num;
 
                 // This walks from the stored date to today, re-reading the current date on each
                 // pass. It does nothing if the stored date is in the future.
@@ -896,10 +881,10 @@ namespace ConsoleApp
                     if (dbkind == "MySQL")
                     {
                         conn.Open();
-                        string query2 = "select 1 from KAISAIBI where KAISAIBI = '"
+                        string query = "select 1 from KAISAIBI where KAISAIBI = '"
                             + from_date.AddDays(plus_date).ToString("yyyyMMdd")
                             + "' limit 1";
-                        cmd = new MySqlCommand(query2, conn);
+                        cmd = new MySqlCommand(query, conn);
                         using (MySqlDataReader reader = cmd.ExecuteReader())
                         {
                             if (!reader.Read())
@@ -917,10 +902,10 @@ namespace ConsoleApp
                     else
                     {
                         connpg.Open();
-                        string query2 = "select 1 from KAISAIBI where KAISAIBI = '"
+                        string query = "select 1 from KAISAIBI where KAISAIBI = '"
                             + from_date.AddDays(plus_date).ToString("yyyyMMdd")
                             + "' limit 1";
-                        cmdpg = new NpgsqlCommand(query2, connpg);
+                        cmdpg = new NpgsqlCommand(query, connpg);
                         using (NpgsqlDataReader reader = cmdpg.ExecuteReader(CommandBehavior.Default))
                         {
                             if (!reader.Read())
@@ -936,13 +921,13 @@ namespace ConsoleApp
                         connpg.Close();
                     }
 
-                    // With no initialiser, only the first processed day resumes at start_month and
-                    // start_day. Later days run from 1 up to 10 and 12.
-                    for (; imonth <= 10; ++imonth)
+                    // With no initialiser, only the first processed day resumes at start_jyo_cd and
+                    // start_race_num. Later days run from 1 up to 10 and 12.
+                    for (; jyo_cd <= 10; ++jyo_cd)
                     {
-                        for (; iday <= 12; ++iday)
+                        for (; race_num <= 12; ++race_num)
                         {
-                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, from_date.AddDays(plus_date).ToString("yyyyMMdd") + imonth.ToString("00") + iday.ToString("00"));
+                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, from_date.AddDays(plus_date).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
 
                             switch (retValue_JVOpen)
                             {
@@ -1007,15 +992,12 @@ namespace ConsoleApp
                                                 // record.
                                                 flg_exist_data = true;
 
-                                                string data_spec;
-
                                                 // Only O2 records are parsed, and any other type is
                                                 // skipped.
-                                                data_spec = strBuff.Substring(0, 2);
-                                                switch (data_spec)
+                                                switch (strBuff.Substring(0, 2))
                                                 {
                                                     case "O2":
-                                                        O2J(nFromTime, dataspec);
+                                                        O2J(data_option, dataspec);
                                                         break;
                                                     default:
                                                         axjvLink.JVSkip();
@@ -1036,26 +1018,26 @@ namespace ConsoleApp
                                     break;
                             }
                         }
-                        // Reset after the inner loop, so start_day applies only to the first
-                        // imonth row of the first day.
-                        iday = 1;
+                        // Reset after the inner loop, so start_race_num applies only to the first
+                        // jyo_cd row of the first day.
+                        race_num = 1;
                     }
-                    imonth = 1;
+                    jyo_cd = 1;
                     plus_date++;
                 }
                 
-                // The following two days are read in full with nFromTime 0, without a KAISAIBI
+                // The following two days are read in full with data_option 0, without a KAISAIBI
                 // check.
-                nFromTime = 0;
+                data_option = 0;
                 // plus_date 1 and 2 count from DateTime.Now here, so today is left to the first
                 // pass.
                 for (plus_date = 1; plus_date < 3; ++plus_date)
                 {
-                    for (imonth = 1; imonth < 11; ++imonth)
+                    for (jyo_cd = 1; jyo_cd < 11; ++jyo_cd)
                     {
-                        for (iday = 1; iday < 13; ++iday)
+                        for (race_num = 1; race_num < 13; ++race_num)
                         {
-                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, DateTime.Now.AddDays(plus_date).ToString("yyyyMMdd") + imonth.ToString("00") + iday.ToString("00"));
+                            retValue_JVOpen = axjvLink.JVRTOpen(dataspec, DateTime.Now.AddDays(plus_date).ToString("yyyyMMdd") + jyo_cd.ToString("00") + race_num.ToString("00"));
 
                             switch (retValue_JVOpen)
                             {
@@ -1117,13 +1099,10 @@ namespace ConsoleApp
 
                                                 flg_exist_data = true;
 
-                                                string data_spec;
-
-                                                data_spec = strBuff.Substring(0, 2);
-                                                switch (data_spec)
+                                                switch (strBuff.Substring(0, 2))
                                                 {
                                                     case "O2":
-                                                        O2J(nFromTime, dataspec);
+                                                        O2J(data_option, dataspec);
                                                         break;
                                                     default:
                                                         axjvLink.JVSkip();
