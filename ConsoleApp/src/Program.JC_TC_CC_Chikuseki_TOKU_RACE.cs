@@ -112,8 +112,6 @@ namespace ConsoleApp
             coursehenkoInfo.SetDataB(ref strBuff);
             racecode = coursehenkoInfo.id.Year + coursehenkoInfo.id.MonthDay + coursehenkoInfo.id.JyoCD
                                  + coursehenkoInfo.id.Kaiji + coursehenkoInfo.id.Nichiji + coursehenkoInfo.id.RaceNum;
-            racecode = coursehenkoInfo.id.Year + coursehenkoInfo.id.MonthDay + coursehenkoInfo.id.JyoCD
-                                 + coursehenkoInfo.id.Kaiji + coursehenkoInfo.id.Nichiji + coursehenkoInfo.id.RaceNum;
 
             // Values are positional. After HappyoTime come the new distance and track code, then
             // the old distance and track code, and JiyuCd comes last.
