@@ -619,7 +619,7 @@ namespace ConsoleApp
                     var banushi_code = "";
                     var fukushoku_hyoji = "";
                     byte[] byteArray;
-                    int jj = 0;
+                    int flg_converted = 0;
                     foreach (DataRow dr in dt.Rows)
                     {
                         insert_timestamp = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -632,9 +632,9 @@ namespace ConsoleApp
                         // selects it again.
                         if ((retval == 0) || (retval == -1))
                         {
-                            // jj only records that at least one row reached the conversion step. A
+                            // flg_converted only records that at least one row reached the conversion step. A
                             // later insert failure does not reset it.
-                            jj = 1;
+                            flg_converted = 1;
                             System.Drawing.ImageConverter ic = new System.Drawing.ImageConverter();
                             // ImageConverter reads the returned bytes as an encoded image. The
                             // bitmap is then saved again as BMP, so the stored bytes are always in
@@ -677,7 +677,7 @@ namespace ConsoleApp
                     }
                     // The closing message only tells whether any JVFuku call succeeded, not
                     // whether the rows were stored.
-                    if (jj == 0)
+                    if (flg_converted == 0)
                     {
                         Console.WriteLine("勝負服:変換データ無し");
                     }
@@ -702,7 +702,7 @@ namespace ConsoleApp
                     var banushi_code = "";
                     var fukushoku_hyoji = "";
                     byte[] byteArray;
-                    int jj = 0;
+                    int flg_converted = 0;
                     foreach (DataRow dr in dt.Rows)
                     {
                         // Taken for each row as local time, written as text in yyyy-MM-dd HH:mm:ss
@@ -717,7 +717,7 @@ namespace ConsoleApp
                         // Same rule as on the MySQL side: only 0 and -1 lead to an insert.
                         if ((retval == 0) || (retval == -1))
                         {
-                            jj = 1;
+                            flg_converted = 1;
                             System.Drawing.ImageConverter ic = new System.Drawing.ImageConverter();
                             using (System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap)ic.ConvertFrom(varData))
                             using (var stream = new MemoryStream())
@@ -761,7 +761,7 @@ namespace ConsoleApp
                             }
                         }
                     }
-                    if (jj == 0)
+                    if (flg_converted == 0)
                     {
                         Console.WriteLine("勝負服:変換データ無し");
                     }

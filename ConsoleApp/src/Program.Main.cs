@@ -125,7 +125,7 @@ namespace ConsoleApp
                 {
                     current = IniSection(l);
                 }
-                else if (IsIni(current, section) && IsIni(IniKey(l), key))
+                else if (IniNameEquals(current, section) && IniNameEquals(IniKey(l), key))
                 {
                     return l.Substring(l.IndexOf('=') + 1).Trim();
                 }
@@ -146,10 +146,10 @@ namespace ConsoleApp
                 if (IniSection(l) != null)
                 {
                     if (inSection) break;
-                    inSection = IsIni(IniSection(l), section);
+                    inSection = IniNameEquals(IniSection(l), section);
                     if (inSection) end = i + 1;
                 }
-                else if (inSection && IsIni(IniKey(l), key))
+                else if (inSection && IniNameEquals(IniKey(l), key))
                 {
                     lines[i] = key + "=" + value;
                     File.WriteAllLines(path, lines);
@@ -173,6 +173,6 @@ namespace ConsoleApp
         static string IniSection(string l) => l.StartsWith("[") && l.EndsWith("]") ? l.Substring(1, l.Length - 2).Trim() : null;
         static string IniKey(string l) => l.IndexOf('=') > 0 ? l.Substring(0, l.IndexOf('=')).Trim() : null;
         //セクション名・キーは大文字小文字を区別しない
-        static bool IsIni(string name, string wanted) => string.Equals(name, wanted, StringComparison.OrdinalIgnoreCase);
+        static bool IniNameEquals(string name, string wanted) => string.Equals(name, wanted, StringComparison.OrdinalIgnoreCase);
     }
 }

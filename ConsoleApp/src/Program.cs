@@ -18,14 +18,14 @@ namespace ConsoleApp {
             // These arrays only feed generated column names. Each entry becomes part of an
             // unquoted identifier, so it must use only letters, digits and underscores. The order
             // of entries fixes the column order of every table built from them.
-            string[] lseibetsu = { "SHIBA", "DIRT" };
-            string[] lchakujun = { "CHOKU", "MIGI", "HIDARI" };
+            string[] lshibadirt = { "SHIBA", "DIRT" };
+            string[] lmawari = { "CHOKU", "MIGI", "HIDARI" };
             string[] lbabajotai = { "RYO", "YAYAOMO", "OMO", "FURYO" };
             string[] lkyori = { "SHORT", "MIDDLE", "LONG" };
             // These entries begin with a digit, which an unquoted identifier cannot, so they are
             // only ever placed after a SHIBA_ or DIRT_ prefix, as in SHIBA_1200_IKA_1CHAKU. Nine
             // bands × 2 × 6 gives 108 columns each time they are used.
-            string[] lteamarea = { "1200_IKA", "1201_1400", "1401_1600", "1601_1800", "1801_2000", "2001_2200",
+            string[] lkyoritai = { "1200_IKA", "1201_1400", "1401_1600", "1601_1800", "1801_2000", "2001_2200",
 				"2201_2400", "2401_2800", "2801_IJO" };
             string[] lbasho = { "SAPPORO", "HAKODATE", "FUKUSHIMA", "NIIGATA", "TOKYO", "NAKAYAMA", "CHUKYO", "KYOTO",
 				"HANSHIN", "KOKURA" };
@@ -1179,8 +1179,8 @@ namespace ConsoleApp {
             }
             // 2 × 3 × 6 = 36 columns, from SHIBA_CHOKU_1CHAKU to DIRT_HIDARI_CHAKUGAI. The name
             // list gets the same names in the same order.
-            foreach (string bt in lseibetsu) {
-                foreach (string ch in lchakujun) {
+            foreach (string bt in lshibadirt) {
+                foreach (string ch in lmawari) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
                             sql += $"{bt}_{ch}_{j.ToString()}CHAKU char(3),";
@@ -1203,7 +1203,7 @@ namespace ConsoleApp {
                 }
             }
             // 2 × 4 × 6 = 48 columns, such as DIRT_FURYO_CHAKUGAI.
-            foreach (string bt in lseibetsu) {
+            foreach (string bt in lshibadirt) {
                 foreach (string ch in lbabajotai) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
@@ -1229,7 +1229,7 @@ namespace ConsoleApp {
                 }
             }
             // 2 × 3 × 6 = 36 columns, such as SHIBA_MIDDLE_1CHAKU.
-            foreach (string bt in lseibetsu) {
+            foreach (string bt in lshibadirt) {
                 foreach (string ky in lkyori) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
@@ -1318,7 +1318,7 @@ namespace ConsoleApp {
                     }
                 }
                 // Distance columns put the period last, for example SHIBA_LONG_CHAKUGAI_RUIKEI.
-                foreach (string bt in lseibetsu) {
+                foreach (string bt in lshibadirt) {
                     foreach (string ky in lkyori) {
                         for (int j = 1; j <= 6; j++) {
                             if (j != 6) {
@@ -1394,7 +1394,7 @@ namespace ConsoleApp {
                         }
                     }
                 }
-                foreach (string bt in lseibetsu) {
+                foreach (string bt in lshibadirt) {
                     foreach (string ky in lkyori) {
                         for (int j = 1; j <= 6; j++) {
                             if (j != 6) {
@@ -1544,8 +1544,8 @@ namespace ConsoleApp {
                 }
             }
             //成績 全場合計（芝
-            foreach (string bt in lseibetsu) {
-                foreach (string cs in lchakujun) {
+            foreach (string bt in lshibadirt) {
+                foreach (string cs in lmawari) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
                             sql += $"{bt}_{cs}_{j.ToString()}CHAKU char(3),";
@@ -1568,7 +1568,7 @@ namespace ConsoleApp {
                     GlobalData.columnNames["SHUSSOBETSU_BABA"] += $"SHOGAI_CHAKUGAI,";
                 }
             }
-            foreach (string bt in lseibetsu) {
+            foreach (string bt in lshibadirt) {
                 foreach (string ch in lbabajotai) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
@@ -1610,8 +1610,8 @@ namespace ConsoleApp {
             sql = "create table if not exists SHUSSOBETSU_KYORI (INSERT_TIMESTAMP char(19),UPDATE_TIMESTAMP char(19),RECORD_SHUBETSU_ID char(2),DATA_KUBUN char(1),DATA_SAKUSEI_NENGAPPI char(19),RACE_CODE char(16),KAISAI_NEN char(4),KAISAI_GAPPI char(4),KEIBAJO_CODE char(2),KAISAI_KAIJI char(2),KAISAI_NICHIJI char(2),RACE_BANGO char(2),KETTO_TOROKU_BANGO char(10),BAMEI varchar(36),";
             GlobalData.columnNames["SHUSSOBETSU_KYORI"] = "INSERT_TIMESTAMP,UPDATE_TIMESTAMP,RECORD_SHUBETSU_ID,DATA_KUBUN,DATA_SAKUSEI_NENGAPPI,RACE_CODE,KAISAI_NEN,KAISAI_GAPPI,KEIBAJO_CODE,KAISAI_KAIJI,KAISAI_NICHIJI,RACE_BANGO,KETTO_TOROKU_BANGO,BAMEI,";
             // 2 × 9 × 6 = 108 columns, such as DIRT_2801_IJO_CHAKUGAI.
-            foreach (string bt in lseibetsu) {
-                foreach (string ka in lteamarea) {
+            foreach (string bt in lshibadirt) {
+                foreach (string ka in lkyoritai) {
                     for (int j = 1; j <= 6; j++) {
                         if (j != 6) {
                             sql += $"{bt}_{ka}_{j.ToString()}CHAKU char(3),";
@@ -1688,8 +1688,8 @@ namespace ConsoleApp {
                         }
                     }
                 }
-                foreach (string bt in lseibetsu) {
-                    foreach (string ka in lteamarea) {
+                foreach (string bt in lshibadirt) {
+                    foreach (string ka in lkyoritai) {
                         for (int j = 1; j <= 6; j++) {
                             if (j != 6) {
                                 sql += $"{bt}_{ka}_{j.ToString()}CHAKU_{st} char(4),";
@@ -1745,8 +1745,8 @@ namespace ConsoleApp {
                         }
                     }
                 }
-                foreach (string bt in lseibetsu) {
-                    foreach (string ka in lteamarea) {
+                foreach (string bt in lshibadirt) {
+                    foreach (string ka in lkyoritai) {
                         for (int j = 1; j <= 6; j++) {
                             if (j != 6) {
                                 sql += $"{bt}_{ka}_{j.ToString()}CHAKU_{st} char(4),";
