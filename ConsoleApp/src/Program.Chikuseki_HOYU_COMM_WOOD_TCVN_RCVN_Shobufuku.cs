@@ -632,8 +632,8 @@ namespace ConsoleApp
                         // selects it again.
                         if ((retval == 0) || (retval == -1))
                         {
-                            // flg_converted only records that at least one row reached the conversion step. A
-                            // later insert failure does not reset it.
+                            // flg_converted only records that at least one row reached the conversion
+                            // step. A later insert failure does not reset it.
                             flg_converted = 1;
                             System.Drawing.ImageConverter ic = new System.Drawing.ImageConverter();
                             // ImageConverter reads the returned bytes as an encoded image. The
